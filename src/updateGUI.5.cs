@@ -1,6 +1,5 @@
 using UnityEngine;
 using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 public partial class updateGUI : MonoBehaviour
 {

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//Leere Komponente: renderMap holt sie, ruft aber nichts an ihr.
+[System.Serializable]
+public class math : MonoBehaviour {
+}
