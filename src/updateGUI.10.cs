@@ -247,7 +247,7 @@ public partial class updateGUI : MonoBehaviour {
 					}
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.90f))
+						if(Random.value > (Attacking + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
