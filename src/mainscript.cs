@@ -98,7 +98,7 @@ public class mainscript : MonoBehaviour {
 		switch(gameState){
 			case 3: _updateGUI.f_RenderSelectSaveslotScreen(); break;
 			case 4: _updateGUI.f_RenderMainScreen(); break;
-			case 5: SaveGame(); SetGameState(4); break;
+			case 5: SaveGame(); SetGameState(4); _updateGUI.f_RenderMainScreen(); break;
 			case 6: _updateGUI.f_RenderSetupScreen(); break;
 			case 7: _updateGUI.f_RenderLoadSaveslotScreen(); break;
 			case 8: _updateGUI.f_RenderVerlorenScreen(); break;
