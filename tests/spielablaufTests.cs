@@ -58,6 +58,14 @@ public class spielablaufTests : spiel {
 		f_Klick(620, 440);
 		Assert.Equal(32, m.GetRegionSoldaten(1));
 		Assert.Equal(50, m.GetPlayerGold(1));
+		m.SetRegionSlot(1, 2, 5);
+		m.SetPlayerGold(1, 5000);
+		m.SetPlayerEisen(1, 45);
+		f_Klick(880, 720);
+		f_Klick(640, 380);
+		f_Klick(620, 440);
+		Assert.Equal(4, m.GetRegionKanonen(1));
+		Assert.Equal((4400, 5), (m.GetPlayerGold(1), m.GetPlayerEisen(1)));
 	}
 
 	[Fact]
@@ -83,7 +91,9 @@ public class spielablaufTests : spiel {
 	[Fact]
 	public void Rundenende_laesst_die_CPU_bauen_und_beginnt_eine_neue_Runde() {
 		f_AmZug();
+		foreach (int i in new[] { 7, 12, 25 }) m.SetRegionSlot(i, 4, 4);
 		f_Klick(980, 600);
+		Assert.True(m.GetRegionSoldaten(7) + m.GetRegionSoldaten(12) + m.GetRegionSoldaten(25) > 30);
 		Assert.Equal(2, m.GetRunde());
 		Assert.Equal(1, m.GetOwnerID());
 		Assert.Equal(1, m.GetRegionSlot(7, 1));
