@@ -15,7 +15,6 @@ namespace UnityEngine {
 			obj.zerstoerZeit = Time.time + t;
 			if (!zuZerstoeren.Contains(obj)) zuZerstoeren.Add(obj);
 		}
-		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 
 		// Unity's objects compare equal to null once destroyed.
 		internal static void f_ZerstoereFaellige() {
@@ -56,7 +55,6 @@ namespace UnityEngine {
 			komponenten.Add(c);
 			return c;
 		}
-		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component GetComponent(Type typ) { return komponenten.Find(c => typ.IsInstanceOfType(c)); }
 	}
 
