@@ -66,7 +66,7 @@ public class mainscript : MonoBehaviour {
 		_renderRegion=GetComponent<renderRegion>();
 		_sound=GetComponent<sound>();
 		TextAsset t=Resources.Load("texte") as TextAsset;
-		texte=t.text.Replace("\r","").Split('\n');
+		texte=f_Zeilen(t.text);
 	}
 
 	public void Update(){
@@ -163,14 +163,21 @@ public class mainscript : MonoBehaviour {
 	public void CheckLevelUp(){
 		int p=ownerID;
 		int vorher=playerRang[p];
+		int regionen=GetPlayerRegionen(p);
 		for(int r=vorher+1;r<=6;r++){
-			if(GetPlayerRegionen(p)>=rangRegionen[r] && playerKathedrale[p]>=rangKathedrale[r])playerRang[p]=r;
+			if(regionen>=rangRegionen[r] && playerKathedrale[p]>=rangKathedrale[r])playerRang[p]=r;
 		}
 		if(vorher<6 && playerRang[p]==6 && playerMensch[p]==1)SetGameState(9);
 	}
 
 	//Spielstände: drei Dateien in Application.persistentDataPath
 	private string f_SaveDatei(int slot){ return Path.Combine(Application.persistentDataPath,"spielstand"+slot+".txt"); }
+	private string[] f_Zeilen(string text){ return text.Replace("\r","").Split('\n'); }
+	//die Zeilen eines Spielstands, null für einen leeren Platz
+	private string[] f_SaveZeilen(int slot){
+		if(!File.Exists(f_SaveDatei(slot)))return null;
+		return f_Zeilen(File.ReadAllText(f_SaveDatei(slot)));
+	}
 	private Array[] f_Werte(){
 		return new Array[]{playerMensch,playerGold,playerEisen,playerZufriedenheit,playerSteuern,playerKornZugewiesen,playerVerheiratet,playerKinder,playerRang,playerKathedrale,
 			regionOwner,regionBevoelkerung,regionBevoelkerungMax,regionSlotsMax,regionSlot,regionSoldaten,regionKanonen,regionSoldatenPlayer,regionKanonenPlayer,regionWetter};
@@ -189,8 +196,8 @@ public class mainscript : MonoBehaviour {
 		File.WriteAllText(f_SaveDatei(saveSlot),w.ToString());
 	}
 	public void LoadGame(){
-		if(!File.Exists(f_SaveDatei(saveSlot)))return;
-		string[] z=File.ReadAllText(f_SaveDatei(saveSlot)).Replace("\r","").Split('\n');
+		string[] z=f_SaveZeilen(saveSlot);
+		if(z==null)return;
 		int[] kopf=Array.ConvertAll(z[0].Split(' '),int.Parse);
 		runde=kopf[0]; ownerID=kopf[1]; schwierigkeit=kopf[2];
 		for(int p=1;p<=4;p++)playerName[p]=z[p];
@@ -206,8 +213,8 @@ public class mainscript : MonoBehaviour {
 		_updateGUI.SetBufZufall(0);
 	}
 	private string f_SaveSlotText(int slot){
-		if(!File.Exists(f_SaveDatei(slot)))return GetText(220);
-		string[] z=File.ReadAllText(f_SaveDatei(slot)).Replace("\r","").Split('\n');
+		string[] z=f_SaveZeilen(slot);
+		if(z==null)return GetText(220);
 		string[] mensch=z[6].Split(' ');
 		string namen="";
 		for(int p=1;p<=4;p++)if(mensch[p]=="1")namen+=(namen.Length>0?", ":"")+z[p];
