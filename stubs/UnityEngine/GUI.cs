@@ -53,7 +53,8 @@ namespace UnityEngine {
 		public static string TextField(Rect r, string text, int maxLength) {
 			if (Input.GetMouseButtonDown(0) && f_Maus(r)) tastatur = r;
 			if (tastatur.HasValue && tastatur.Value.Equals(r) && getippt.Length > 0) {
-				text += getippt;
+				//ein Backspace (U+0008) löscht das letzte Zeichen
+				foreach (char c in getippt) text = c == '\b' ? text.Substring(0, Math.Max(0, text.Length - 1)) : text + c;
 				getippt = "";
 			}
 			if (text.Length > maxLength) text = text.Substring(0, maxLength);
