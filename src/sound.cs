@@ -40,7 +40,7 @@ public class sound : MonoBehaviour
     audiosource.clip = audioclip;
     audiosource.volume = volume;
     audiosource.Play();
-    Destroy(gameobject, audioclip.length);
+    Destroy(gameobject, audioclip ? audioclip.length : 0);
   }
   public virtual  void PlayMusic (int s, float volume)
   {
@@ -64,7 +64,7 @@ public class sound : MonoBehaviour
     music_source.clip = audioclip;
     music_source.volume = volume;
     music_source.Play();
-    Destroy(music_gameobject, audioclip.length);
+    Destroy(music_gameobject, audioclip ? audioclip.length : 0);
   }
   public virtual  void StopMusic ()
   {

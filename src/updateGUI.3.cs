@@ -173,24 +173,24 @@ public partial class updateGUI : MonoBehaviour
 									if (_mainscript.GetRegionSoldaten (temp1) > 10) {
 										int tempx = temp3;
 										if (tempx == 1) {
-											_mainscript.SetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionSoldaten (temp1));
+											_mainscript.SetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionKanonen (temp1));
+											_mainscript.SetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
 										} else if (tempx == 2) {
-											_mainscript.SetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionSoldaten (temp1));
+											_mainscript.SetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionKanonen (temp1));
+											_mainscript.SetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
 										} else if (tempx == 3) {
-											_mainscript.SetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionSoldaten (temp1));
+											_mainscript.SetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionKanonen (temp1));
+											_mainscript.SetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
 										} else if (tempx == 4) {
-											_mainscript.SetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionSoldaten (temp1));
+											_mainscript.SetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (temp2), _mainscript.GetRegionKanonen (temp1));
+											_mainscript.SetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (temp2))));
 											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
 										}
 									}

@@ -475,8 +475,8 @@ public partial class updateGUI : MonoBehaviour {
             
 
             
-        // bei positivem Wachstum
-        if (buf_wachstum > 0) {
+        // bei positivem Wachstum, wenn eine Region es aufnehmen kann
+        if (buf_wachstum > 0 && f_CheckAlive () == 1) {
             while (buf_wachstum > 0) {
                 for (i = 1; i <= 80; i += 1) {
                     if (_mainscript.GetRegionOwner (i) == _mainscript.GetOwnerID ()) {

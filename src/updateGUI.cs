@@ -157,7 +157,7 @@ public partial class updateGUI : MonoBehaviour {
 		float yyy = _mainscript.GetFingerYUp();
 		if(!(xx<x || xx>x+sx || Mathf.Abs(yy-768)<y || Mathf.Abs(yy-768)>y+sy)){
 			if(texdown)GUI.DrawTexture(new Rect(x, y, texdown.width, texdown.height), texdown, ScaleMode.ScaleToFit, true, 0f);
-		}else if(tex)GUI.DrawTexture(new Rect(x, y, texdown.width, texdown.height), tex, ScaleMode.ScaleToFit, true, 0f);
+		}else if(tex)GUI.DrawTexture(new Rect(x, y, tex.width, tex.height), tex, ScaleMode.ScaleToFit, true, 0f);
 		if(_mainscript.GetFingerUp()>0 && !(xxx<x || xxx>x+sx || Mathf.Abs(yyy-768)<y || Mathf.Abs(yyy-768)>y+sy)){
 			_mainscript.SetFingerUp(0);
 			return 1;
@@ -170,7 +170,7 @@ public partial class updateGUI : MonoBehaviour {
 		float yyy = _mainscript.GetFingerYUp();
 		if(!(xx<x || xx>x+sx || Mathf.Abs(yy-768)<y || Mathf.Abs(yy-768)>y+sy)){
 			if(texdown)_renderRegion.RenderSprite(x, y, texdown.width, texdown.height, texdown, l, col_standard);
-		}else if(tex)_renderRegion.RenderSprite(x, y, texdown.width, texdown.height, tex, l, col_standard);
+		}else if(tex)_renderRegion.RenderSprite(x, y, tex.width, tex.height, tex, l, col_standard);
 		if(_mainscript.GetFingerUp()>0 && !(xxx<x || xxx>x+sx || Mathf.Abs(yyy-768)<y || Mathf.Abs(yyy-768)>y+sy)){
 			_mainscript.SetFingerUp(0);
 			return 1;
@@ -183,7 +183,7 @@ public partial class updateGUI : MonoBehaviour {
 		float yyy = _mainscript.GetFingerYUp();
 		if(!(xx<x || xx>x+tex.width || Mathf.Abs(yy-768)<y || Mathf.Abs(yy-768)>y+tex.height)){
 			if(texdown)_renderRegion.RenderSprite(x, y, texdown.width, texdown.height, texdown, l, col_standard);
-		}else if(tex)_renderRegion.RenderSprite(x, y, texdown.width, texdown.height, tex, l, col_standard);
+		}else if(tex)_renderRegion.RenderSprite(x, y, tex.width, tex.height, tex, l, col_standard);
 		if(_mainscript.GetFingerUp()>0 && !(xxx<x || xxx>x+tex.width || Mathf.Abs(yyy-768)<y || Mathf.Abs(yyy-768)>y+tex.height)){
 			_mainscript.SetFingerUp(0);
 			return 1;

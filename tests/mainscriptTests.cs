@@ -96,5 +96,13 @@ public class mainscriptTests : spiel {
 		Treiber.f_Warten(170);
 		Assert.Equal(new[] { "music_001", "music_002", "music_003", "music_004", "music_005", "music_001" },
 			AudioSource.gespielt.Where(n => n.StartsWith("music")).Take(6));
+		//Klang und Stück 0 gibt es nicht: still, und das nächste Stück spielt danach
+		m.SetGameState(4);
+		Treiber.f_Warten(40);
+		s.PlaySound(0, 1f);
+		s.PlayMusic(0, 1f);
+		Treiber.f_Warten(1);
+		s.PlayMusic(1, 1f);
+		Assert.Equal("music_001", AudioSource.gespielt.Last());
 	}
 }

@@ -100,6 +100,14 @@ public class spielablaufTests : spiel {
 		Assert.Equal(2, m.GetRegionSlot(12, 3));
 		Treiber.f_Warten(2);
 		Assert.Equal(15, g.GetAktivScreen());
+		//Samen 16: beide Regionen der CPU schicken ihre Armee in dieselbe Region
+		for (int i = 1; i <= 80; i++) { m.SetRegionSoldatenPlayer2(i, 0); m.SetRegionKanonenPlayer2(i, 0); }
+		foreach (int i in new[] { 79, 80 }) { m.SetRegionOwner(i, 2); m.SetRegionSoldaten(i, 20); m.SetRegionKanonen(i, 3); }
+		m.SetPlayerGold(2, 0);
+		m.SetOwnerID(2);
+		UnityEngine.Random.InitState(16);
+		g.f_BerechneKI();
+		Assert.Equal((40, 6), (Enumerable.Range(1, 80).Sum(m.GetRegionSoldatenPlayer2), Enumerable.Range(1, 80).Sum(m.GetRegionKanonenPlayer2)));
 	}
 
 	[Fact]
@@ -180,6 +188,10 @@ public class spielablaufTests : spiel {
 		f_Runde(0);
 		Assert.Equal(1, m.GetRegionBevoelkerung(1));
 		Assert.Equal((0, 0f, 0), (m.GetPlayerGold(1), m.GetPlayerKornkammer(1), m.GetPlayerEisen(1)));
+		//ein Einwanderer, aber keine Region, die ihn aufnimmt
+		m.SetRegionOwner(1, 0);
+		m.SetPlayerZufriedenheit(1, 100);
+		Assert.True(System.Threading.Tasks.Task.Run(() => f_Runde(0)).Wait(5000));
 	}
 
 	[Fact]
