@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -36,7 +35,7 @@ public class renderMap : MonoBehaviour
         guiMap = new Texture2D[198];
         for (int i = 0; i <= 197; i++)
             guiMap[i] = (Texture2D)Resources.Load(
-                RuntimeServices.op_Addition("Map/map_", i + 1));
+                "Map/map_" + (i + 1));
     }
 
     public virtual void f_RenderPolygon(Vector3 P1, Vector3 P2, Vector3 P3)

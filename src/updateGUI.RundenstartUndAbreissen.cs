@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 public partial class updateGUI : MonoBehaviour
 {
@@ -26,24 +25,24 @@ public partial class updateGUI : MonoBehaviour
         GUI.Label(new Rect(380, 390, 400, 70), _mainscript.GetText(53));
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 235, 400, 70), RuntimeServices.op_Addition("-", buf_natuerlicher_tod.ToString()));
+        GUI.Label(new Rect(615, 235, 400, 70), "-" + buf_natuerlicher_tod.ToString());
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 260, 400, 70), RuntimeServices.op_Addition("+", buf_geboren.ToString()));
+        GUI.Label(new Rect(615, 260, 400, 70), "+" + buf_geboren.ToString());
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 285, 400, 70), RuntimeServices.op_Addition("-", buf_ausgewandert.ToString()));
+        GUI.Label(new Rect(615, 285, 400, 70), "-" + buf_ausgewandert.ToString());
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 310, 400, 70), RuntimeServices.op_Addition("+", buf_eingewandert.ToString()));
+        GUI.Label(new Rect(615, 310, 400, 70), "+" + buf_eingewandert.ToString());
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 335, 400, 70), RuntimeServices.op_Addition("-", buf_hungertod.ToString()));
+        GUI.Label(new Rect(615, 335, 400, 70), "-" + buf_hungertod.ToString());
         if (buf_wachstum > -1)
         {
             GUI.color = col_green;
             GUI.contentColor = col_green;
-            GUI.Label(new Rect(615, 360, 400, 70), RuntimeServices.op_Addition("+", buf_wachstum.ToString()));
+            GUI.Label(new Rect(615, 360, 400, 70), "+" + buf_wachstum.ToString());
         }
         else
         {
@@ -112,31 +111,31 @@ public partial class updateGUI : MonoBehaviour
         GUI.Label(new Rect(380, 410, 400, 70), _mainscript.GetText(45));
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 235, 400, 70), RuntimeServices.op_Addition("+", buf_korn.ToString()));
+        GUI.Label(new Rect(615, 235, 400, 70), "+" + buf_korn.ToString());
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 260, 400, 70), RuntimeServices.op_Addition("+", buf_gold.ToString()));
+        GUI.Label(new Rect(615, 260, 400, 70), "+" + buf_gold.ToString());
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 285, 400, 70), RuntimeServices.op_Addition("+", buf_eisen.ToString()));
+        GUI.Label(new Rect(615, 285, 400, 70), "+" + buf_eisen.ToString());
         GUI.color = col_green;
         GUI.contentColor = col_green;
-        GUI.Label(new Rect(615, 310, 400, 70), RuntimeServices.op_Addition("+", buf_steuern.ToString()));
+        GUI.Label(new Rect(615, 310, 400, 70), "+" + buf_steuern.ToString());
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 335, 400, 70), RuntimeServices.op_Addition("-", buf_korn_verbraucht.ToString()));
+        GUI.Label(new Rect(615, 335, 400, 70), "-" + buf_korn_verbraucht.ToString());
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 360, 400, 70), RuntimeServices.op_Addition("-", buf_sold_soldaten.ToString()));
+        GUI.Label(new Rect(615, 360, 400, 70), "-" + buf_sold_soldaten.ToString());
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
-        GUI.Label(new Rect(615, 385, 400, 70), RuntimeServices.op_Addition("-", buf_sold_kanonen.ToString()));
+        GUI.Label(new Rect(615, 385, 400, 70), "-" + buf_sold_kanonen.ToString());
         float str = _mainscript.GetPlayerGold(_mainscript.GetOwnerID()) - buf_gold_vorher;
         if (str > -1)
         {
             GUI.color = col_green;
             GUI.contentColor = col_green;
-            GUI.Label(new Rect(615, 410, 400, 70), RuntimeServices.op_Addition("+", str.ToString()));
+            GUI.Label(new Rect(615, 410, 400, 70), "+" + str.ToString());
         }
         else
         {
