@@ -28,10 +28,10 @@ public class renderMap : MonoBehaviour
 
     public virtual void Start()
     {
-        _mainscript = (mainscript)GetComponent(typeof(mainscript));
-        _math = (math)GetComponent(typeof(math));
-        _renderRegion = (renderRegion)GetComponent(typeof(renderRegion));
-        _updateGUI = (updateGUI)GetComponent(typeof(updateGUI));
+        _mainscript = GetComponent<mainscript>();
+        _math = GetComponent<math>();
+        _renderRegion = GetComponent<renderRegion>();
+        _updateGUI = GetComponent<updateGUI>();
         guiMap = new Texture2D[198];
         for (int i = 0; i <= 197; i++)
             guiMap[i] = (Texture2D)Resources.Load(
@@ -48,8 +48,8 @@ public class renderMap : MonoBehaviour
 
     public virtual void f_RenderMap()
     {
-        mapScrollX = (int)_mainscript.GetMapScrollX();
-        mapScrollY = (int)_mainscript.GetMapScrollY();
+        mapScrollX = _mainscript.GetMapScrollX();
+        mapScrollY = _mainscript.GetMapScrollY();
         int tileIndex = 1;
         int tileX = 0;
         int tileY = 0;
@@ -67,14 +67,13 @@ public class renderMap : MonoBehaviour
             for (int j = 0; j <= 17; j++)
             {
                 tileIndex = i + j * 11;
-                tileX = mapScrollX + 256 * i;
-                tileY = mapScrollY + 256 * j;
+                tileX = mapScrollX + tileSize * i;
+                tileY = mapScrollY + tileSize * j;
                 if (tileX > minX && tileX < maxX && tileY > minY && tileY < maxY)
                 {
-                    if ((bool)guiMap[i + j * 11])
+                    if (guiMap[tileIndex])
                     {
-                        _renderRegion.RenderSprite((float)(mapScrollX + 256 * i), (float)(mapScrollY +
-                            256 * j), (float)tileSize, (float)tileSize, guiMap[i + j * 11], -1, GUI.color);
+                        _renderRegion.RenderSprite(tileX, tileY, tileSize, tileSize, guiMap[tileIndex], -1, GUI.color);
                     }
                     else
                     {
@@ -121,8 +120,7 @@ public class renderMap : MonoBehaviour
                             default:
                                 continue;
                         }
-                        _renderRegion.RenderSprite((float)(mapScrollX + 256 * i), (float)(mapScrollY +
-                            256 * j), (float)tileSize, (float)tileSize, guiMap[168], -1, GUI.color);
+                        _renderRegion.RenderSprite(tileX, tileY, tileSize, tileSize, guiMap[168], -1, GUI.color);
                     }
                 }
             }

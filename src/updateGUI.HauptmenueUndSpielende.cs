@@ -5,8 +5,8 @@ using UnityEngine;
 public partial class updateGUI : MonoBehaviour {
 	
 	public virtual void f_RenderVerlorenScreen(){
-		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, (float) gfxTitel.width, (float) gfxTitel.height, gfxTitel, 102, col_standard);
-		else _renderRegion.RenderSprite(0f, 0f, (float) gfxTitelEng.width, (float) gfxTitelEng.height, gfxTitelEng, 102, col_standard);
+		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, gfxTitel.width, gfxTitel.height, gfxTitel, 102, col_standard);
+		else _renderRegion.RenderSprite(0f, 0f, gfxTitelEng.width, gfxTitelEng.height, gfxTitelEng, 102, col_standard);
 		
 		GUI.skin = GUISkin002;
 
@@ -68,8 +68,8 @@ public partial class updateGUI : MonoBehaviour {
 		//end of the game:
 	//win and lose screen
 	public virtual void f_RenderWinScreen(){
-		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, (float) gfxTitel.width, (float) gfxTitel.height, gfxTitel, 102, col_standard);
-		else _renderRegion.RenderSprite(0f, 0f, (float) gfxTitelEng.width, (float) gfxTitelEng.height, gfxTitelEng, 102, col_standard);
+		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, gfxTitel.width, gfxTitel.height, gfxTitel, 102, col_standard);
+		else _renderRegion.RenderSprite(0f, 0f, gfxTitelEng.width, gfxTitelEng.height, gfxTitelEng, 102, col_standard);
 		
 		GUI.skin = GUISkin002;
 
@@ -149,8 +149,8 @@ public partial class updateGUI : MonoBehaviour {
 		
 	//main-screen:
 	public virtual void f_RenderMainScreen(){
-		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, (float) gfxTitel.width, (float) gfxTitel.height, gfxTitel, 102, col_standard);
-		else _renderRegion.RenderSprite(0f, 0f, (float) gfxTitelEng.width, (float) gfxTitelEng.height, gfxTitelEng, 102, col_standard);
+		if(sprache==0)_renderRegion.RenderSprite(0f, 0f, gfxTitel.width, gfxTitel.height, gfxTitel, 102, col_standard);
+		else _renderRegion.RenderSprite(0f, 0f, gfxTitelEng.width, gfxTitelEng.height, gfxTitelEng, 102, col_standard);
 
 			
 		//menu screen:

@@ -526,7 +526,7 @@ public partial class updateGUI : MonoBehaviour {
     
     public virtual void f_RenderRundenstartScreenPlayer() {
 	
-		_renderRegion.RenderSprite ((float)256, (float)60, (float)this.gfxMenue512.width, (float)this.gfxMenue512.height, this.gfxMenue512, 102, this.col_standard);
+		_renderRegion.RenderSprite (256, 60, gfxMenue512.width, gfxMenue512.height, gfxMenue512, 102, col_standard);
         GUI.Label (new Rect (300, 150, 420, 25), _mainscript.GetText (95), "Box");
         GUI.Label (new Rect (320, 300, 380, 25), _mainscript.GetText (73), "box");
 
@@ -536,7 +536,7 @@ public partial class updateGUI : MonoBehaviour {
         Vector2 buffSummary = myStyle.CalcSize(new GUIContent(_mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID())));
         GUI.Label (new Rect (512 - buffSummary.x / 2, 180, 420, 25), _mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID()));
 
-        switch (this.buf_zufall) {
+        switch (buf_zufall) {
             case 0: GUI.Label (new Rect (330, 340, 360, 250), _mainscript.GetText (74)); break; // nichts Besonderes
             case 1: GUI.Label (new Rect (330, 340, 360, 250), _mainscript.GetText (75)); break; // Epedemie
             case 2: GUI.Label (new Rect (330, 340, 360, 250), _mainscript.GetText (76)); break; // Rauber haben den Staatsschatz geplundert
@@ -565,16 +565,16 @@ public partial class updateGUI : MonoBehaviour {
 
         switch (_mainscript.GetOwnerID ()) {
         case 1:
-            _renderRegion.RenderSprite ((float)450, (float)180, (float)this.gfx_wappen_1.width, (float)this.gfx_wappen_1.height, this.gfx_wappen_1, 112, this.col_standard);
+            _renderRegion.RenderSprite (450, 180, gfx_wappen_1.width, gfx_wappen_1.height, gfx_wappen_1, 112, col_standard);
             break;
         case 2:
-            _renderRegion.RenderSprite ((float)450, (float)180, (float)this.gfx_wappen_2.width, (float)this.gfx_wappen_2.height, this.gfx_wappen_2, 112, this.col_standard);
+            _renderRegion.RenderSprite (450, 180, gfx_wappen_2.width, gfx_wappen_2.height, gfx_wappen_2, 112, col_standard);
             break;
         case 3:
-            _renderRegion.RenderSprite ((float)450, (float)180, (float)this.gfx_wappen_3.width, (float)this.gfx_wappen_3.height, this.gfx_wappen_3, 112, this.col_standard);
+            _renderRegion.RenderSprite (450, 180, gfx_wappen_3.width, gfx_wappen_3.height, gfx_wappen_3, 112, col_standard);
             break;
         case 4:
-            _renderRegion.RenderSprite ((float)450, (float)180, (float)this.gfx_wappen_4.width, (float)this.gfx_wappen_4.height, this.gfx_wappen_4, 112, this.col_standard);
+            _renderRegion.RenderSprite (450, 180, gfx_wappen_4.width, gfx_wappen_4.height, gfx_wappen_4, 112, col_standard);
             break;
         }    
 

@@ -9,8 +9,7 @@ public partial class updateGUI : MonoBehaviour
             aktivScreen = 0;
             return;
         }
-        _renderRegion.RenderSprite((float) 256, (float) 60, (float) gfxMenue512.width, (float) gfxMenue512.height,
-            gfxMenue512, (float) 102, col_standard);
+        _renderRegion.RenderSprite(256, 60, gfxMenue512.width, gfxMenue512.height, gfxMenue512, 102, col_standard);
         GUI.Label(new Rect(300, 150, 420, 25), _mainscript.GetPlayerName(_mainscript.GetOwnerID()), "Box");
 
         GUI.Label(new Rect(320, 200, 380, 25), _mainscript.GetText(52), "box");
@@ -51,18 +50,12 @@ public partial class updateGUI : MonoBehaviour
             GUI.Label(new Rect(615, 360, 400, 70), buf_wachstum.ToString());
         }
 
-        _renderRegion.RenderSprite((float) 585, (float) 230, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 255, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 280, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 305, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 330, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 355, (float) icon_bevoelkerung.width,
-            (float) icon_bevoelkerung.height, icon_bevoelkerung, (float) 103, col_standard);
+        _renderRegion.RenderSprite(585, 230, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
+        _renderRegion.RenderSprite(585, 255, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
+        _renderRegion.RenderSprite(585, 280, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
+        _renderRegion.RenderSprite(585, 305, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
+        _renderRegion.RenderSprite(585, 330, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
+        _renderRegion.RenderSprite(585, 355, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
         GUI.contentColor = Color.black;
         GUI.color = Color.black;
         string str = _mainscript.GetText(46);
@@ -94,8 +87,7 @@ public partial class updateGUI : MonoBehaviour
             aktivScreen = 0;
             return;
         }
-        _renderRegion.RenderSprite((float) 256, (float) 60, (float) gfxMenue512.width, (float) gfxMenue512.height,
-            gfxMenue512, (float) 102, col_standard);
+        _renderRegion.RenderSprite(256, 60, gfxMenue512.width, gfxMenue512.height, gfxMenue512, 102, col_standard);
         GUI.Label(new Rect(300, 150, 420, 25), _mainscript.GetPlayerName(_mainscript.GetOwnerID()), "Box");
 
         GUI.Label(new Rect(320, 200, 380, 25), _mainscript.GetText(54), "box");
@@ -144,22 +136,14 @@ public partial class updateGUI : MonoBehaviour
             GUI.Label(new Rect(615, 410, 400, 70), str.ToString());
         }
 
-        _renderRegion.RenderSprite((float) 585, (float) 230, (float) icon_korn.width, (float) icon_korn.height,
-            icon_korn, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 255, (float) icon_gold.width, (float) icon_gold.height,
-            icon_gold, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 280, (float) icon_eisen.width, (float) icon_eisen.height,
-            icon_eisen, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 305, (float) icon_gold.width, (float) icon_gold.height,
-            icon_gold, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 330, (float) icon_korn.width, (float) icon_korn.height,
-            icon_korn, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 355, (float) icon_gold.width, (float) icon_gold.height,
-            icon_gold, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 380, (float) icon_gold.width, (float) icon_gold.height,
-            icon_gold, (float) 103, col_standard);
-        _renderRegion.RenderSprite((float) 585, (float) 405, (float) icon_gold.width, (float) icon_gold.height,
-            icon_gold, (float) 103, col_standard);
+        _renderRegion.RenderSprite(585, 230, icon_korn.width, icon_korn.height, icon_korn, 103, col_standard);
+        _renderRegion.RenderSprite(585, 255, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
+        _renderRegion.RenderSprite(585, 280, icon_eisen.width, icon_eisen.height, icon_eisen, 103, col_standard);
+        _renderRegion.RenderSprite(585, 305, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
+        _renderRegion.RenderSprite(585, 330, icon_korn.width, icon_korn.height, icon_korn, 103, col_standard);
+        _renderRegion.RenderSprite(585, 355, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
+        _renderRegion.RenderSprite(585, 380, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
+        _renderRegion.RenderSprite(585, 405, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
         GUI.contentColor = Color.white;
         GUI.color = Color.white;
         if (f_Button(680, 420, b_ok, b_ok_down, 151) <= 0
@@ -171,34 +155,28 @@ public partial class updateGUI : MonoBehaviour
 
     public virtual void f_RenderAbreissenScreen()
     {
-        _renderRegion.RenderSprite((float) 256, (float) 60, (float) gfxMenue512.width, (float) gfxMenue512.height,
-            gfxMenue512, (float) 102, col_standard);
+        _renderRegion.RenderSprite(256, 60, gfxMenue512.width, gfxMenue512.height, gfxMenue512, 102, col_standard);
         GUI.contentColor = Color.white;
         GUI.color = Color.white;
         GUI.Label(new Rect(300, 150, 420, 25), _mainscript.GetText(6), "Box");
-        GUI.Label(new Rect(476, 226, (float) guiSlot.width, (float) guiSlot.height), guiSlot, "none");
+        GUI.Label(new Rect(476, 226, guiSlot.width, guiSlot.height), guiSlot, "none");
         int num = aktivSlot;
         switch (num)
         {
             case 1:
-                _renderRegion.RenderSprite((float) 336, (float) 682, (float) slot_select.width,
-                    (float) slot_select.height, slot_select, (float) 103, col_standard);
+                _renderRegion.RenderSprite(336, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
                 break;
             case 2:
-                _renderRegion.RenderSprite((float) 426, (float) 682, (float) slot_select.width,
-                    (float) slot_select.height, slot_select, (float) 103, col_standard);
+                _renderRegion.RenderSprite(426, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
                 break;
             case 3:
-                _renderRegion.RenderSprite((float) 516, (float) 682, (float) slot_select.width,
-                    (float) slot_select.height, slot_select, (float) 103, col_standard);
+                _renderRegion.RenderSprite(516, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
                 break;
             case 4:
-                _renderRegion.RenderSprite((float) 606, (float) 682, (float) slot_select.width,
-                    (float) slot_select.height, slot_select, (float) 103, col_standard);
+                _renderRegion.RenderSprite(606, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
                 break;
             case 5:
-                _renderRegion.RenderSprite((float) 696, (float) 682, (float) slot_select.width,
-                    (float) slot_select.height, slot_select, (float) 103, col_standard);
+                _renderRegion.RenderSprite(696, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
                 break;
         }
 
@@ -209,42 +187,37 @@ public partial class updateGUI : MonoBehaviour
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(0), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(9));
                 GUI.Label(new Rect(470, 340, 400, 70), _mainscript.GetKorn().ToString());
-                GUI.Label(new Rect(480, 230, (float) gfxKornfeld.width, (float) gfxKornfeld.height), gfxKornfeld,
-                    "none");
-                GUI.Label(new Rect(435, 335, (float) icon_korn.width, (float) icon_korn.height), icon_korn, "none");
+                GUI.Label(new Rect(480, 230, gfxKornfeld.width, gfxKornfeld.height), gfxKornfeld, "none");
+                GUI.Label(new Rect(435, 335, icon_korn.width, icon_korn.height), icon_korn, "none");
                 break;
             case 2:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(1), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(9));
                 GUI.Label(new Rect(470, 340, 400, 70), _mainscript.GetGold().ToString());
-                GUI.Label(new Rect(480, 230, (float) gfxMarktplatz.width, (float) gfxMarktplatz.height), gfxMarktplatz,
-                    "none");
-                GUI.Label(new Rect(435, 335, (float) icon_gold.width, (float) icon_gold.height), icon_gold, "none");
+                GUI.Label(new Rect(480, 230, gfxMarktplatz.width, gfxMarktplatz.height), gfxMarktplatz, "none");
+                GUI.Label(new Rect(435, 335, icon_gold.width, icon_gold.height), icon_gold, "none");
                 break;
             case 3:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(2), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(9));
                 GUI.Label(new Rect(470, 340, 400, 70), _mainscript.GetEisen().ToString());
-                GUI.Label(new Rect(480, 230, (float) gfxEisenmine.width, (float) gfxEisenmine.height), gfxEisenmine,
-                    "none");
-                GUI.Label(new Rect(435, 335, (float) icon_eisen.width, (float) icon_eisen.height), icon_eisen, "none");
+                GUI.Label(new Rect(480, 230, gfxEisenmine.width, gfxEisenmine.height), gfxEisenmine, "none");
+                GUI.Label(new Rect(435, 335, icon_eisen.width, icon_eisen.height), icon_eisen, "none");
                 break;
             case 4:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(3), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(12));
-                GUI.Label(new Rect(480, 230, (float) gfxKaserne.width, (float) gfxKaserne.height), gfxKaserne, "none");
+                GUI.Label(new Rect(480, 230, gfxKaserne.width, gfxKaserne.height), gfxKaserne, "none");
                 break;
             case 5:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(4), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(13));
-                GUI.Label(new Rect(480, 230, (float) gfxGiesserei.width, (float) gfxGiesserei.height), gfxGiesserei,
-                    "none");
+                GUI.Label(new Rect(480, 230, gfxGiesserei.width, gfxGiesserei.height), gfxGiesserei, "none");
                 break;
             case 6:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(5), "box");
                 GUI.Label(new Rect(340, 340, 400, 70), _mainscript.GetText(14));
-                GUI.Label(new Rect(480, 230, (float) gfxStadtmauer.width, (float) gfxStadtmauer.height), gfxStadtmauer,
-                    "none");
+                GUI.Label(new Rect(480, 230, gfxStadtmauer.width, gfxStadtmauer.height), gfxStadtmauer, "none");
                 break;
         }
 

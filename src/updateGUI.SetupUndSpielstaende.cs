@@ -154,7 +154,7 @@ public partial class updateGUI : MonoBehaviour {
 		}
 		//Schwierigkeitsgrad---------------------------------
 		int schwierigkeitsgrad=_mainscript.GetSchwierigkeit();
-		schwierigkeitsgrad=(int)GUI.HorizontalScrollbar(new Rect(241, 625, 165, 40), (float)schwierigkeitsgrad,1,0, 3);	
+		schwierigkeitsgrad=(int)GUI.HorizontalScrollbar(new Rect(241, 625, 165, 40), schwierigkeitsgrad,1,0, 3);	
 		_mainscript.SetSchwierigkeit(schwierigkeitsgrad);
 		GUI.contentColor=Color.white;
 		GUI.Label (new Rect(178,600,64,64), gfx_cpu,"none");
