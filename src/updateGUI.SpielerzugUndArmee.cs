@@ -5,19 +5,18 @@ public partial class updateGUI : MonoBehaviour
 	
 	public virtual void f_NextPlayer ()
 	{
-		int temp=0;
-		int temp2=0;
-		temp=1;
-		while (temp <= 80) {
-			if (_mainscript.GetPlayerMensch ((_mainscript.GetRegionOwner (temp))) > 0) {
-				temp2 = 1;
+		int i=1;
+		int mensch=0;
+		while (i <= 80) {
+			if (_mainscript.GetPlayerMensch ((_mainscript.GetRegionOwner (i))) > 0) {
+				mensch = 1;
 			}
-			temp = checked(temp + 1);
+			i++;
 		}
-		if (temp2 == 0) {
+		if (mensch == 0) {
 			_mainscript.SetGameState (8);
 		} else {
-			_mainscript.SetOwnerID (checked(_mainscript.GetOwnerID () + 1));
+			_mainscript.SetOwnerID (_mainscript.GetOwnerID () + 1);
 			if (_mainscript.GetOwnerID () == 5) {
 				_mainscript.SetOwnerID (1);
 				f_BerechneRunde ();
@@ -47,161 +46,158 @@ public partial class updateGUI : MonoBehaviour
 	
 	public virtual void f_BerechneKI ()
 	{
-		int temp1=0;
-		int temp2=0;
-		int temp3=0;
-		temp3 = _mainscript.GetOwnerID ();
-		temp1 = 1;
-		while (temp1 <= 80) {
-			if (_mainscript.GetRegionOwner (temp1) == temp3) {
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 1) {
-					if (_mainscript.GetRegionSlot (temp1, 1) == 0) {
-						if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenKornfeld ()) {
-							_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenKornfeld ())));
-							_mainscript.SetRegionSlot (temp1, 1, 1);
+		int region=1;
+		int n=0;
+		int spieler=_mainscript.GetOwnerID ();
+		while (region <= 80) {
+			if (_mainscript.GetRegionOwner (region) == spieler) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 1) {
+					if (_mainscript.GetRegionSlot (region, 1) == 0) {
+						if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenKornfeld ()) {
+							_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenKornfeld ());
+							_mainscript.SetRegionSlot (region, 1, 1);
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 2) {
-					if (_mainscript.GetRegionSlot (temp1, 2) == 0) {
-						if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenKornfeld ()) {
-							_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenKornfeld ())));
-							_mainscript.SetRegionSlot (temp1, 2, 1);
+				if (_mainscript.GetRegionSlotsMax (region) >= 2) {
+					if (_mainscript.GetRegionSlot (region, 2) == 0) {
+						if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenKornfeld ()) {
+							_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenKornfeld ());
+							_mainscript.SetRegionSlot (region, 2, 1);
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 3) {
-					if (_mainscript.GetRegionSlot (temp1, 3) == 0) {
-						if (_mainscript.GetPlayerGold (temp3) >= 700) {
-							_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - 700)));
-							_mainscript.SetRegionSlot (temp1, 3, 2);
+				if (_mainscript.GetRegionSlotsMax (region) >= 3) {
+					if (_mainscript.GetRegionSlot (region, 3) == 0) {
+						if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenMarktplatz ()) {
+							_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenMarktplatz ());
+							_mainscript.SetRegionSlot (region, 3, 2);
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 4) {
-					if (_mainscript.GetRegionSlot (temp1, 4) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 4) {
+					if (_mainscript.GetRegionSlot (region, 4) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenEisenmine ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenEisenmine ())));
-								_mainscript.SetRegionSlot (temp1, 4, 3);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenEisenmine ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenEisenmine ());
+								_mainscript.SetRegionSlot (region, 4, 3);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 4) {
-					if (_mainscript.GetRegionSlot (temp1, 4) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 4) {
+					if (_mainscript.GetRegionSlot (region, 4) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenKaserne ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenKaserne ())));
-								_mainscript.SetRegionSlot (temp1, 4, 4);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenKaserne ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenKaserne ());
+								_mainscript.SetRegionSlot (region, 4, 4);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 4) {
-					if (_mainscript.GetRegionSlot (temp1, 4) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 4) {
+					if (_mainscript.GetRegionSlot (region, 4) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenGiesserei ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenGiesserei ())));
-								_mainscript.SetRegionSlot (temp1, 4, 5);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenGiesserei ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenGiesserei ());
+								_mainscript.SetRegionSlot (region, 4, 5);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 4) {
-					if (_mainscript.GetRegionSlot (temp1, 4) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 4) {
+					if (_mainscript.GetRegionSlot (region, 4) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenStadtmauer ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenStadtmauer ())));
-								_mainscript.SetRegionSlot (temp1, 4, 6);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenStadtmauer ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenStadtmauer ());
+								_mainscript.SetRegionSlot (region, 4, 6);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 5) {
-					if (_mainscript.GetRegionSlot (temp1, 5) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 5) {
+					if (_mainscript.GetRegionSlot (region, 5) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenKaserne ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenKaserne ())));
-								_mainscript.SetRegionSlot (temp1, 5, 4);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenKaserne ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenKaserne ());
+								_mainscript.SetRegionSlot (region, 5, 4);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlotsMax (temp1) >= 5) {
-					if (_mainscript.GetRegionSlot (temp1, 5) == 0) {
+				if (_mainscript.GetRegionSlotsMax (region) >= 5) {
+					if (_mainscript.GetRegionSlot (region, 5) == 0) {
 						if (UnityEngine.Random.value > 0.8f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetKostenGiesserei ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetKostenGiesserei ())));
-								_mainscript.SetRegionSlot (temp1, 5, 5);
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetKostenGiesserei ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetKostenGiesserei ());
+								_mainscript.SetRegionSlot (region, 5, 5);
 							}
 						}
 					}
 				}
 				
-				if (_mainscript.GetRegionSlot (temp1, 4) == 4 || _mainscript.GetRegionSlot (temp1, 5) == 4) {
-					if (_mainscript.GetRegionSoldaten (temp1) < 20) {
+				if (_mainscript.GetRegionSlot (region, 4) == 4 || _mainscript.GetRegionSlot (region, 5) == 4) {
+					if (_mainscript.GetRegionSoldaten (region) < 20) {
 						if (UnityEngine.Random.value > 0.7f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetPreisSoldat ()) {
-								_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetPreisSoldat ())));
-								_mainscript.SetRegionSoldaten (temp1, checked((_mainscript.GetRegionSoldaten (temp1) + 1)));
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetPreisSoldat ()) {
+								_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetPreisSoldat ());
+								_mainscript.SetRegionSoldaten (region, _mainscript.GetRegionSoldaten (region) + 1);
 							}
 						}
 					}
 				}
-				if (_mainscript.GetRegionSlot (temp1, 4) == 5 || _mainscript.GetRegionSlot (temp1, 5) == 5) {
-					if (_mainscript.GetRegionKanonen (temp1) < 20) {
+				if (_mainscript.GetRegionSlot (region, 4) == 5 || _mainscript.GetRegionSlot (region, 5) == 5) {
+					if (_mainscript.GetRegionKanonen (region) < 20) {
 						if (UnityEngine.Random.value > 0.7f) {
-							if (_mainscript.GetPlayerGold (temp3) >= _mainscript.GetPreisKanone ()) {
-								if (_mainscript.GetPlayerEisen (temp3) >= _mainscript.GetEisenKanone ()) {
-									_mainscript.SetPlayerGold (temp3, checked((_mainscript.GetPlayerGold (temp3) - _mainscript.GetPreisKanone ())));
-									_mainscript.SetPlayerEisen (temp3, checked((_mainscript.GetPlayerEisen (temp3) - _mainscript.GetEisenKanone ())));
-									_mainscript.SetRegionKanonen (temp1, checked((_mainscript.GetRegionKanonen (temp1) + 1)));
+							if (_mainscript.GetPlayerGold (spieler) >= _mainscript.GetPreisKanone ()) {
+								if (_mainscript.GetPlayerEisen (spieler) >= _mainscript.GetEisenKanone ()) {
+									_mainscript.SetPlayerGold (spieler, _mainscript.GetPlayerGold (spieler) - _mainscript.GetPreisKanone ());
+									_mainscript.SetPlayerEisen (spieler, _mainscript.GetPlayerEisen (spieler) - _mainscript.GetEisenKanone ());
+									_mainscript.SetRegionKanonen (region, _mainscript.GetRegionKanonen (region) + 1);
 								}
 							}
 						}
 					}
 				}
 				
-				if (_mainscript.GetRegionSoldaten (temp1) > 10) {
+				if (_mainscript.GetRegionSoldaten (region) > 10) {
 					if (UnityEngine.Random.value > 0.9f) {
-						_renderRegion.f_NachbarRegion (temp1);
-						temp2 = 0;
-						while (temp2 <= 9) {
-							if (_renderRegion.GetNachbarRegion (temp2) > 0) {
+						_renderRegion.f_NachbarRegion (region);
+						n = 0;
+						while (n <= 9) {
+							if (_renderRegion.GetNachbarRegion (n) > 0) {
 								if (UnityEngine.Random.value > 0.5f) {
-									if (_mainscript.GetRegionSoldaten (temp1) > 10) {
-										int tempx = temp3;
-										if (tempx == 1) {
-											_mainscript.SetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
-										} else if (tempx == 2) {
-											_mainscript.SetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
-										} else if (tempx == 3) {
-											_mainscript.SetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
-										} else if (tempx == 4) {
-											_mainscript.SetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionSoldaten (temp1) + _mainscript.GetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionSoldaten (temp1, UnityEngine.Random.Range (2, 5));
-											_mainscript.SetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (temp2), checked(_mainscript.GetRegionKanonen (temp1) + _mainscript.GetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (temp2))));
-											_mainscript.SetRegionKanonen (temp1, UnityEngine.Random.Range (0, 2));
+									if (_mainscript.GetRegionSoldaten (region) > 10) {
+										if (spieler == 1) {
+											_mainscript.SetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionSoldaten (region) + _mainscript.GetRegionSoldatenPlayer1 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionSoldaten (region, UnityEngine.Random.Range (2, 5));
+											_mainscript.SetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionKanonen (region) + _mainscript.GetRegionKanonenPlayer1 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionKanonen (region, UnityEngine.Random.Range (0, 2));
+										} else if (spieler == 2) {
+											_mainscript.SetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionSoldaten (region) + _mainscript.GetRegionSoldatenPlayer2 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionSoldaten (region, UnityEngine.Random.Range (2, 5));
+											_mainscript.SetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionKanonen (region) + _mainscript.GetRegionKanonenPlayer2 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionKanonen (region, UnityEngine.Random.Range (0, 2));
+										} else if (spieler == 3) {
+											_mainscript.SetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionSoldaten (region) + _mainscript.GetRegionSoldatenPlayer3 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionSoldaten (region, UnityEngine.Random.Range (2, 5));
+											_mainscript.SetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionKanonen (region) + _mainscript.GetRegionKanonenPlayer3 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionKanonen (region, UnityEngine.Random.Range (0, 2));
+										} else if (spieler == 4) {
+											_mainscript.SetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionSoldaten (region) + _mainscript.GetRegionSoldatenPlayer4 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionSoldaten (region, UnityEngine.Random.Range (2, 5));
+											_mainscript.SetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (n), _mainscript.GetRegionKanonen (region) + _mainscript.GetRegionKanonenPlayer4 (_renderRegion.GetNachbarRegion (n)));
+											_mainscript.SetRegionKanonen (region, UnityEngine.Random.Range (0, 2));
 										}
 									}
 								}
 							}
-							temp2 = checked(temp2 + 1);
+							n++;
 						}
 					}
 				}
 			}
-			temp1 = checked(temp1 + 1);
+			region++;
 		}
 	}
 
@@ -228,64 +224,64 @@ public partial class updateGUI : MonoBehaviour
 		GUI.contentColor = Color.black;
 		GUI.Label (new Rect (375, 275, 200, 30), _mainscript.GetText (17));
 		GUI.Label (new Rect (375, 335, 200, 30), _mainscript.GetText (18));
-		Vector2 temp = myStyle.CalcSize (new GUIContent (_mainscript.GetText (21)));
-		GUI.Label (new Rect (512 - (temp.x / 2), 220, 400, 70), _mainscript.GetText (21));
+		Vector2 size = myStyle.CalcSize (new GUIContent (_mainscript.GetText (21)));
+		GUI.Label (new Rect (512 - (size.x / 2), 220, 400, 70), _mainscript.GetText (21));
 		GUI.contentColor = Color.white;
 		
 		_renderRegion.RenderSprite (340, 270, _renderRegion.GetIconSoldat ().width, _renderRegion.GetIconSoldat ().height, _renderRegion.GetIconSoldat (), 103, col_standard);
 		_renderRegion.RenderSprite (340, 330, _renderRegion.GetIconKanone ().width, _renderRegion.GetIconKanone ().height, _renderRegion.GetIconKanone (), 103, col_standard);
 		
-		int temp1 = 0;
-		int temp2 = 0;
+		int kaserne = 0;
+		int giesserei = 0;
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 1) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 2) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 3) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 4) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 5) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 6) == 4) {
-			temp1 = 1;
+			kaserne = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 1) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 2) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 3) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 4) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 5) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
 		if (_mainscript.GetRegionSlot (_mainscript.GetActiveRegion (), 6) == 5) {
-			temp2 = 1;
+			giesserei = 1;
 		}
-		if (temp1 == 1) {
+		if (kaserne == 1) {
 			GUI.Label (new Rect (650, 295, 50, 25), rekrut_soldaten.ToString (), "Box");
 		}
-		if (temp2 == 1) {
+		if (giesserei == 1) {
 			GUI.Label (new Rect (650, 355, 50, 25), rekrut_kanonen.ToString (), "Box");
 		}
-		if (temp1 == 1) {
+		if (kaserne == 1) {
 			rekrut_soldaten = (int)GUI.HorizontalScrollbar (new Rect (340, 300, 300, 40), rekrut_soldaten, 6, 0, 26);
 		} else {
 			GUI.Label (new Rect (340, 300, 300, 25), _mainscript.GetText (24), "Box");
 		}
 		
-		if (temp2 == 1) {
+		if (giesserei == 1) {
 			rekrut_kanonen = (int)GUI.HorizontalScrollbar (new Rect (340, 360, 300, 40), rekrut_kanonen, 6, 0, 26);
 		} else {
 			GUI.Label (new Rect (340, 360, 300, 25), _mainscript.GetText (25), "Box");
@@ -303,48 +299,47 @@ public partial class updateGUI : MonoBehaviour
 		GUI.Label (new Rect (430, 440, icon_eisen.width, icon_eisen.height), icon_eisen, "none");
 		
 		
-		int temp3 = 0;
-		temp3 = checked(_mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen);
-		while (temp3 > _mainscript.GetPlayerGold (_mainscript.GetOwnerID ())) {
+		int bedarf = _mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen;
+		while (bedarf > _mainscript.GetPlayerGold (_mainscript.GetOwnerID ())) {
 			if (rekrut_kanonen == 0) {
-				rekrut_soldaten = checked(rekrut_soldaten - 1);
+				rekrut_soldaten = rekrut_soldaten - 1;
 			} else {
-				rekrut_kanonen = checked(rekrut_kanonen - 1);
+				rekrut_kanonen = rekrut_kanonen - 1;
 			}
-			temp3 = checked(_mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen);
+			bedarf = _mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen;
 		}
-		temp3 = checked(_mainscript.GetEisenKanone () * rekrut_kanonen);
+		bedarf = _mainscript.GetEisenKanone () * rekrut_kanonen;
 		
-		while (temp3 > _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
-			rekrut_kanonen = checked(rekrut_kanonen - 1);
-			temp3 = checked(_mainscript.GetEisenKanone () * rekrut_kanonen);
+		while (bedarf > _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
+			rekrut_kanonen = rekrut_kanonen - 1;
+			bedarf = _mainscript.GetEisenKanone () * rekrut_kanonen;
 		}
 
-		int temp4 = checked(_mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen);
-		if (temp4 <= _mainscript.GetPlayerGold (_mainscript.GetOwnerID ())) {
+		int kosten = _mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen;
+		if (kosten <= _mainscript.GetPlayerGold (_mainscript.GetOwnerID ())) {
 			GUI.contentColor = Color.white;
 		} else {
 			GUI.contentColor = Color.red;
 		}
-		GUI.Label (new Rect (330, 445, 200, 30), temp4.ToString ());
-		temp4 = checked(_mainscript.GetEisenKanone () * rekrut_kanonen);
-		if (temp4 <= _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
+		GUI.Label (new Rect (330, 445, 200, 30), kosten.ToString ());
+		kosten = _mainscript.GetEisenKanone () * rekrut_kanonen;
+		if (kosten <= _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
 			GUI.contentColor = Color.white;
 		} else {
 			GUI.contentColor = Color.red;
 		}
-		GUI.Label (new Rect (463, 445, 200, 30), temp4.ToString ());
+		GUI.Label (new Rect (463, 445, 200, 30), kosten.ToString ());
 		
 		if (f_Button (600, 420, b_ok, b_ok_down, 151) > 0) {
 			_sound.PlaySound (1, 1.0f);
-			temp4 = checked(_mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen);
-			int temp5 = checked(_mainscript.GetEisenKanone () * rekrut_kanonen);
-			if (temp4 <= _mainscript.GetPlayerGold (_mainscript.GetOwnerID ()) && temp5 <= _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
+			kosten = _mainscript.GetPreisSoldat () * rekrut_soldaten + _mainscript.GetPreisKanone () * rekrut_kanonen;
+			int kostenEisen = _mainscript.GetEisenKanone () * rekrut_kanonen;
+			if (kosten <= _mainscript.GetPlayerGold (_mainscript.GetOwnerID ()) && kostenEisen <= _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ())) {
 				aktivScreen = 0;
-				_mainscript.SetPlayerGold (_mainscript.GetOwnerID (), checked(_mainscript.GetPlayerGold (_mainscript.GetOwnerID ()) - temp4));
-				_mainscript.SetPlayerEisen (_mainscript.GetOwnerID (), checked(_mainscript.GetPlayerEisen (_mainscript.GetOwnerID ()) - temp5));
-				_mainscript.SetRegionSoldaten (_mainscript.GetActiveRegion (), checked(_mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) + rekrut_soldaten));
-				_mainscript.SetRegionKanonen (_mainscript.GetActiveRegion (), checked(_mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) + rekrut_kanonen));
+				_mainscript.SetPlayerGold (_mainscript.GetOwnerID (), _mainscript.GetPlayerGold (_mainscript.GetOwnerID ()) - kosten);
+				_mainscript.SetPlayerEisen (_mainscript.GetOwnerID (), _mainscript.GetPlayerEisen (_mainscript.GetOwnerID ()) - kostenEisen);
+				_mainscript.SetRegionSoldaten (_mainscript.GetActiveRegion (), _mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) + rekrut_soldaten);
+				_mainscript.SetRegionKanonen (_mainscript.GetActiveRegion (), _mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) + rekrut_kanonen);
 			}
 		}
 		if (f_Button (680, 420, b_abbrechen, b_abbrechen_down, 151) > 0) {
@@ -362,15 +357,15 @@ public partial class updateGUI : MonoBehaviour
 		GUI.Label (new Rect (300, 150, 420, 25), _mainscript.GetText (16), "Box");
 		GUI.contentColor = Color.black;
 		GUI.Label (new Rect (300, 230, 300, 70), _renderRegion.GetRegionName (_mainscript.GetActiveRegion ()));
-		Vector2 temp = myStyle.CalcSize (new GUIContent (_renderRegion.GetRegionName (_mainscript.GetActiveAttackRegion ())));
-		GUI.Label (new Rect (720 - temp.x, 230, 300, 70), _renderRegion.GetRegionName (_mainscript.GetActiveAttackRegion ()));
+		Vector2 size = myStyle.CalcSize (new GUIContent (_renderRegion.GetRegionName (_mainscript.GetActiveAttackRegion ())));
+		GUI.Label (new Rect (720 - size.x, 230, 300, 70), _renderRegion.GetRegionName (_mainscript.GetActiveAttackRegion ()));
 		GUI.contentColor = Color.white;
 		
 		GUI.contentColor = Color.white;
-		int temp1 = checked(_mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) - angriff_soldaten);
-		int temp2 = checked(_mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) - angriff_kanonen);
-		GUI.Label (new Rect (300, 295, 50, 25), temp1.ToString (), "Box");
-		GUI.Label (new Rect (300, 355, 50, 25), temp2.ToString (), "Box");
+		int bleibenSoldaten = _mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) - angriff_soldaten;
+		int bleibenKanonen = _mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) - angriff_kanonen;
+		GUI.Label (new Rect (300, 295, 50, 25), bleibenSoldaten.ToString (), "Box");
+		GUI.Label (new Rect (300, 355, 50, 25), bleibenKanonen.ToString (), "Box");
 		GUI.Label (new Rect (670, 295, 50, 25), angriff_soldaten.ToString (), "Box");
 		GUI.Label (new Rect (670, 355, 50, 25), angriff_kanonen.ToString (), "Box");
 		
@@ -378,8 +373,8 @@ public partial class updateGUI : MonoBehaviour
 		GUI.Label (new Rect (395, 275, 200, 30), _mainscript.GetText (17));
 		GUI.Label (new Rect (395, 335, 200, 30), _mainscript.GetText (18));
 		
-		temp = myStyle.CalcSize (new GUIContent (_mainscript.GetText (19)));
-		GUI.Label (new Rect (512 - (temp.x / 2), 230, 300, 70), _mainscript.GetText (19));
+		size = myStyle.CalcSize (new GUIContent (_mainscript.GetText (19)));
+		GUI.Label (new Rect (512 - (size.x / 2), 230, 300, 70), _mainscript.GetText (19));
 		GUI.contentColor = Color.white;
 		_renderRegion.RenderSprite (360, 270, _renderRegion.GetIconSoldat ().width, _renderRegion.GetIconSoldat ().height, _renderRegion.GetIconSoldat (), 103, col_standard);
 		_renderRegion.RenderSprite (360, 330, _renderRegion.GetIconKanone ().width, _renderRegion.GetIconKanone ().height, _renderRegion.GetIconKanone (), 103, col_standard);
@@ -389,23 +384,23 @@ public partial class updateGUI : MonoBehaviour
 		
 		if (f_Button (600, 420, b_ok, b_ok_down, 151) > 0) {
 			_sound.PlaySound (1, 1.0f);
-			_mainscript.SetRegionSoldaten (_mainscript.GetActiveRegion (), checked(_mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) - angriff_soldaten));
-			_mainscript.SetRegionKanonen (_mainscript.GetActiveRegion (), checked(_mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) - angriff_kanonen));
+			_mainscript.SetRegionSoldaten (_mainscript.GetActiveRegion (), _mainscript.GetRegionSoldaten (_mainscript.GetActiveRegion ()) - angriff_soldaten);
+			_mainscript.SetRegionKanonen (_mainscript.GetActiveRegion (), _mainscript.GetRegionKanonen (_mainscript.GetActiveRegion ()) - angriff_kanonen);
 			
-			int temp4 = _mainscript.GetOwnerID ();
+			int spieler = _mainscript.GetOwnerID ();
 			
-			if (temp4 == 1) {
-				_mainscript.SetRegionSoldatenPlayer1 (_mainscript.GetActiveAttackRegion (), checked(angriff_soldaten + _mainscript.GetRegionSoldatenPlayer1 (_mainscript.GetActiveAttackRegion ())));
-				_mainscript.SetRegionKanonenPlayer1 (_mainscript.GetActiveAttackRegion (), checked(angriff_kanonen + _mainscript.GetRegionKanonenPlayer1 (_mainscript.GetActiveAttackRegion ())));
-			} else if (temp4 == 2) {
-				_mainscript.SetRegionSoldatenPlayer2 (_mainscript.GetActiveAttackRegion (), checked(angriff_soldaten + _mainscript.GetRegionSoldatenPlayer2 (_mainscript.GetActiveAttackRegion ())));
-				_mainscript.SetRegionKanonenPlayer2 (_mainscript.GetActiveAttackRegion (), checked(angriff_kanonen + _mainscript.GetRegionKanonenPlayer2 (_mainscript.GetActiveAttackRegion ())));
-			} else if (temp4 == 3) {
-				_mainscript.SetRegionSoldatenPlayer3 (_mainscript.GetActiveAttackRegion (), checked(angriff_soldaten + _mainscript.GetRegionSoldatenPlayer3 (_mainscript.GetActiveAttackRegion ())));
-				_mainscript.SetRegionKanonenPlayer3 (_mainscript.GetActiveAttackRegion (), checked(angriff_kanonen + _mainscript.GetRegionKanonenPlayer3 (_mainscript.GetActiveAttackRegion ())));
-			} else if (temp4 == 4) {
-				_mainscript.SetRegionSoldatenPlayer4 (_mainscript.GetActiveAttackRegion (), checked(angriff_soldaten + _mainscript.GetRegionSoldatenPlayer4 (_mainscript.GetActiveAttackRegion ())));
-				_mainscript.SetRegionKanonenPlayer4 (_mainscript.GetActiveAttackRegion (), checked(angriff_kanonen + _mainscript.GetRegionKanonenPlayer4 (_mainscript.GetActiveAttackRegion ())));
+			if (spieler == 1) {
+				_mainscript.SetRegionSoldatenPlayer1 (_mainscript.GetActiveAttackRegion (), angriff_soldaten + _mainscript.GetRegionSoldatenPlayer1 (_mainscript.GetActiveAttackRegion ()));
+				_mainscript.SetRegionKanonenPlayer1 (_mainscript.GetActiveAttackRegion (), angriff_kanonen + _mainscript.GetRegionKanonenPlayer1 (_mainscript.GetActiveAttackRegion ()));
+			} else if (spieler == 2) {
+				_mainscript.SetRegionSoldatenPlayer2 (_mainscript.GetActiveAttackRegion (), angriff_soldaten + _mainscript.GetRegionSoldatenPlayer2 (_mainscript.GetActiveAttackRegion ()));
+				_mainscript.SetRegionKanonenPlayer2 (_mainscript.GetActiveAttackRegion (), angriff_kanonen + _mainscript.GetRegionKanonenPlayer2 (_mainscript.GetActiveAttackRegion ()));
+			} else if (spieler == 3) {
+				_mainscript.SetRegionSoldatenPlayer3 (_mainscript.GetActiveAttackRegion (), angriff_soldaten + _mainscript.GetRegionSoldatenPlayer3 (_mainscript.GetActiveAttackRegion ()));
+				_mainscript.SetRegionKanonenPlayer3 (_mainscript.GetActiveAttackRegion (), angriff_kanonen + _mainscript.GetRegionKanonenPlayer3 (_mainscript.GetActiveAttackRegion ()));
+			} else if (spieler == 4) {
+				_mainscript.SetRegionSoldatenPlayer4 (_mainscript.GetActiveAttackRegion (), angriff_soldaten + _mainscript.GetRegionSoldatenPlayer4 (_mainscript.GetActiveAttackRegion ()));
+				_mainscript.SetRegionKanonenPlayer4 (_mainscript.GetActiveAttackRegion (), angriff_kanonen + _mainscript.GetRegionKanonenPlayer4 (_mainscript.GetActiveAttackRegion ()));
 			}
 			
 			
@@ -425,13 +420,12 @@ public partial class updateGUI : MonoBehaviour
 
 	public virtual int f_CheckAlive ()
 	{
-		int temp = 0;
-		temp = 1;
-		while (temp <= 80) {
-			if (_mainscript.GetRegionOwner (temp) == _mainscript.GetOwnerID ()) {
+		int i = 1;
+		while (i <= 80) {
+			if (_mainscript.GetRegionOwner (i) == _mainscript.GetOwnerID ()) {
 				return 1;
 			}
-			temp = checked(temp + 1);
+			i++;
 		}
 		return 0;
 	}
