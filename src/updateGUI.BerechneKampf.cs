@@ -21,41 +21,41 @@ public partial class updateGUI : MonoBehaviour {
 	/// </summary>
 	public virtual void f_BerechneKampf(int i) {
 
-		// Bonus copied into Attacking below when a slot matches. It lowers the garrison's chance
+		// Bonus of a Stadtmauer, copied into bonus below when a slot holds one. It lowers the garrison's chance
 		// of losing a duel between like units from 0.50 to 0.35.
-		float BonusOrConstants = 0.15f;
+		float bonusStadtmauer = 0.15f;
 		// Loop flag shared by all the attacker loops. A loop runs while it is 1 and is set to 0 on
 		// a capture or when the current attacker has no units left.
-		int Defending = 1;
+		int kampf = 1;
 		// Only ever added to the threshold a roll must beat before the garrison loses a unit, so a
 		// larger value favours the defenders. It stays 0 unless one of the slot checks matches.
-		float Attacking = 0;
+		float bonus = 0;
 		// Slots 1 to 5 are checked independently. Each match assigns rather than adds, so one
 		// matching slot gives the same 0.15 as five.
 		if(_mainscript.GetRegionSlot(i,1)==6)
-			Attacking = BonusOrConstants;
+			bonus = bonusStadtmauer;
 		if(_mainscript.GetRegionSlot(i,2)==6)
-			Attacking = BonusOrConstants;
+			bonus = bonusStadtmauer;
 		if(_mainscript.GetRegionSlot(i,3)==6)
-			Attacking = BonusOrConstants;
+			bonus = bonusStadtmauer;
 		if(_mainscript.GetRegionSlot(i,4)==6)
-			Attacking = BonusOrConstants;
+			bonus = bonusStadtmauer;
 		// The bonus is worked out only here, once per call, and every exchange in every branch
 		// below reads this single value.
 		if(_mainscript.GetRegionSlot(i,5)==6)
-			Attacking = BonusOrConstants;
+			bonus = bonusStadtmauer;
 
 		// Region ohne Besitzer
 		if(_mainscript.GetRegionOwner(i)==0)
 		{
 			// Already 1 from its declaration, but each attacker loop re-arms it the same way
 			// because the loop before it always leaves it at 0.
-			Defending = 1;
+			kampf = 1;
 			// Each pass lets player 1 take part in up to four single-unit exchanges, then checks
 			// for a capture and for player 1 running out. Every exchange removes exactly one unit.
 			// Whenever both sides hold units, at least one exchange fires. So the loop ends after
 			// at most as many passes as there are units in play.
-			while(Defending==1)
+			while(kampf==1)
 			{
 				// If player 1 sent nothing, the whole pass is skipped and the check at the bottom
 				// ends the loop at once, leaving the region as it was.
@@ -67,7 +67,7 @@ public partial class updateGUI : MonoBehaviour {
 					// bonus the garrison loses about 35%.
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
@@ -77,7 +77,7 @@ public partial class updateGUI : MonoBehaviour {
 					// units per pass in these first two exchanges.
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -90,7 +90,7 @@ public partial class updateGUI : MonoBehaviour {
 					// 1 soldier.
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
@@ -100,7 +100,7 @@ public partial class updateGUI : MonoBehaviour {
 					// 55% with the bonus.
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -110,7 +110,7 @@ public partial class updateGUI : MonoBehaviour {
 					// pass without any roll.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						// Ownership passes to player 1. The loops for players 2 to 4 below still
 						// run in this call and now attack player 1's new garrison.
 						_mainscript.SetRegionOwner(i,1);
@@ -123,7 +123,7 @@ public partial class updateGUI : MonoBehaviour {
 							_mainscript.SetRegionBevoelkerung(i,5);
 						// All five slots are emptied, so a captured region no longer matches the
 						// slot checks at the top on a later call. The bonus already held in
-						// Attacking stays in force for the later attackers in this same call.
+						// bonus stays in force for the later attackers in this same call.
 						_mainscript.SetRegionSlot(i, 1, 0);
 						_mainscript.SetRegionSlot(i ,2, 0);
 						_mainscript.SetRegionSlot(i ,3, 0);
@@ -144,15 +144,15 @@ public partial class updateGUI : MonoBehaviour {
 				// units moved into the garrison, and one who sent nothing all stop the loop here.
 				if(_mainscript.GetRegionSoldatenPlayer1(i)<=0 && _mainscript.GetRegionKanonenPlayer1(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 2 attacks next, against whatever player 1's loop left behind. That is the
 			// original defenders if player 1 was beaten, or player 1's survivors if the region was
 			// taken.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				// The same four exchanges as player 1's loop. Only player 2's counts and the
 				// garrison change.
@@ -163,14 +163,14 @@ public partial class updateGUI : MonoBehaviour {
 						// A roll of 0.55 beats the plain 0.50 and removes a garrison soldier. If a
 						// slot matched, the threshold is 0.65 and the same roll costs player 2 a
 						// soldier instead.
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -180,14 +180,14 @@ public partial class updateGUI : MonoBehaviour {
 					// cannon.
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -196,7 +196,7 @@ public partial class updateGUI : MonoBehaviour {
 					// earlier in this call.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,2);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -218,14 +218,14 @@ public partial class updateGUI : MonoBehaviour {
 				// moving into the garrison.
 				if(_mainscript.GetRegionSoldatenPlayer2(i)<=0 && _mainscript.GetRegionKanonenPlayer2(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 3 attacks third, against the current holder's garrison, which may belong to
 			// player 1 or 2 by now.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer3(i)>0 || _mainscript.GetRegionKanonenPlayer3(i)>0)
 				{
@@ -233,21 +233,21 @@ public partial class updateGUI : MonoBehaviour {
 					// fight again in the same pass.
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
@@ -257,7 +257,7 @@ public partial class updateGUI : MonoBehaviour {
 					// player 3 a cannon.
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
@@ -266,7 +266,7 @@ public partial class updateGUI : MonoBehaviour {
 					// region out of player 3's hands.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						// Ownership passes to player 3 in this branch.
 						_mainscript.SetRegionOwner(i,3);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
@@ -290,20 +290,20 @@ public partial class updateGUI : MonoBehaviour {
 				// Player 3's loop ends here once both of its counts are at most 0.
 				if(_mainscript.GetRegionSoldatenPlayer3(i)<=0 && _mainscript.GetRegionKanonenPlayer3(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 4 attacks last in an unowned region, so it fights whatever the first three
 			// attacks left standing.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer4(i)>0 || _mainscript.GetRegionKanonenPlayer4(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
@@ -312,21 +312,21 @@ public partial class updateGUI : MonoBehaviour {
 					// again below against garrison soldiers, each time with its own roll.
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
@@ -335,7 +335,7 @@ public partial class updateGUI : MonoBehaviour {
 					// follows.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						// Ownership passes to player 4.
 						_mainscript.SetRegionOwner(i,4);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
@@ -357,7 +357,7 @@ public partial class updateGUI : MonoBehaviour {
 				// Once this last loop exits, every per-player count for the region is at most 0.
 				if(_mainscript.GetRegionSoldatenPlayer4(i)<=0 && _mainscript.GetRegionKanonenPlayer4(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 		}
@@ -377,8 +377,8 @@ public partial class updateGUI : MonoBehaviour {
 			_mainscript.SetRegionKanonenPlayer1(i,0);
 
 			// Player 2 strikes first here, at the owner's enlarged garrison.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				// Exchanges run only while player 2 still has a soldier or a cannon recorded for
 				// this region.
@@ -386,14 +386,14 @@ public partial class updateGUI : MonoBehaviour {
 				{
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -402,14 +402,14 @@ public partial class updateGUI : MonoBehaviour {
 					// 0.75 removes a cannon and 0.65 removes a player 2 soldier.
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -418,7 +418,7 @@ public partial class updateGUI : MonoBehaviour {
 					// and players 3 and 4 then attack player 2's survivors.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,2);
 						// The owner changes before the population is halved, and the halving and
 						// floor of 5 work exactly as in the unowned branch.
@@ -441,41 +441,41 @@ public partial class updateGUI : MonoBehaviour {
 				// Ends player 2's attack once both of its counts are at most 0.
 				if(_mainscript.GetRegionSoldatenPlayer2(i)<=0 && _mainscript.GetRegionKanonenPlayer2(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 3 attacks whichever garrison is present now: player 1's, or player 2's after
 			// a capture.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer3(i)>0 || _mainscript.GetRegionKanonenPlayer3(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
@@ -484,7 +484,7 @@ public partial class updateGUI : MonoBehaviour {
 					// as owner.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,3);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -504,19 +504,19 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer3(i)<=0 && _mainscript.GetRegionKanonenPlayer3(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 4 attacks last in a region owned by player 1.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer4(i)>0 || _mainscript.GetRegionKanonenPlayer4(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
@@ -525,21 +525,21 @@ public partial class updateGUI : MonoBehaviour {
 					// garrison cannon.
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
@@ -548,7 +548,7 @@ public partial class updateGUI : MonoBehaviour {
 					// this pass.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,4);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -568,7 +568,7 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer4(i)<=0 && _mainscript.GetRegionKanonenPlayer4(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 		}
@@ -587,21 +587,21 @@ public partial class updateGUI : MonoBehaviour {
 
 			// Player 1 attacks first here. The order is 1, 3, 4 because the owner, player 2, is
 			// left out.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer1(i)>0 || _mainscript.GetRegionKanonenPlayer1(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -610,14 +610,14 @@ public partial class updateGUI : MonoBehaviour {
 					// falls with about 30% odds per exchange.
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -625,7 +625,7 @@ public partial class updateGUI : MonoBehaviour {
 					// An empty garrison ends player 2's ownership in favour of player 1.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,1);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -645,41 +645,41 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer1(i)<=0 && _mainscript.GetRegionKanonenPlayer1(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 3 attacks next, against player 2's garrison or player 1's if the region has
 			// already fallen.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer3(i)>0 || _mainscript.GetRegionKanonenPlayer3(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
@@ -687,7 +687,7 @@ public partial class updateGUI : MonoBehaviour {
 					// A capture here makes player 3 the owner.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,3);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -705,40 +705,40 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer3(i)<=0 && _mainscript.GetRegionKanonenPlayer3(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 4 attacks last in a region owned by player 2.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer4(i)>0 || _mainscript.GetRegionKanonenPlayer4(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
@@ -747,7 +747,7 @@ public partial class updateGUI : MonoBehaviour {
 					// in below.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,4);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -766,7 +766,7 @@ public partial class updateGUI : MonoBehaviour {
 				// The final loop for this branch ends here.
 				if(_mainscript.GetRegionSoldatenPlayer4(i)<=0 && _mainscript.GetRegionKanonenPlayer4(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 		}
@@ -784,35 +784,35 @@ public partial class updateGUI : MonoBehaviour {
 			_mainscript.SetRegionKanonenPlayer3(i,0);
 
 			// Player 1 attacks first in a region held by player 3.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer1(i)>0 || _mainscript.GetRegionKanonenPlayer1(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -820,7 +820,7 @@ public partial class updateGUI : MonoBehaviour {
 					// When both garrison counts reach 0, player 1 takes the region from player 3.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,1);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -840,40 +840,40 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer1(i)<=0 && _mainscript.GetRegionKanonenPlayer1(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 2 attacks next, against player 3's garrison or player 1's after a capture.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer2(i)>0 || _mainscript.GetRegionKanonenPlayer2(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -881,7 +881,7 @@ public partial class updateGUI : MonoBehaviour {
 					// An empty garrison hands the region to player 2.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,2);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -899,40 +899,40 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer2(i)<=0 && _mainscript.GetRegionKanonenPlayer2(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 4 attacks last in a region owned by player 3.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer4(i)>0 || _mainscript.GetRegionKanonenPlayer4(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer4(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer4(i,_mainscript.GetRegionSoldatenPlayer4(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer4(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer4(i,_mainscript.GetRegionKanonenPlayer4(i)-1);
@@ -941,7 +941,7 @@ public partial class updateGUI : MonoBehaviour {
 					// own counts are zeroed.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,4);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -959,7 +959,7 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer4(i)<=0 && _mainscript.GetRegionKanonenPlayer4(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 		}
@@ -977,28 +977,28 @@ public partial class updateGUI : MonoBehaviour {
 			_mainscript.SetRegionKanonenPlayer4(i,0);
 
 			// Player 1 attacks first in a region held by player 4, followed by players 2 and 3.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer1(i)>0 || _mainscript.GetRegionKanonenPlayer1(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer1(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer1(i,_mainscript.GetRegionSoldatenPlayer1(i)-1);
@@ -1007,7 +1007,7 @@ public partial class updateGUI : MonoBehaviour {
 					// the bonus) removes a defending soldier.
 					if(_mainscript.GetRegionKanonenPlayer1(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer1(i,_mainscript.GetRegionKanonenPlayer1(i)-1);
@@ -1015,7 +1015,7 @@ public partial class updateGUI : MonoBehaviour {
 					// Emptying the garrison hands the region from player 4 to player 1.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,1);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -1033,40 +1033,40 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer1(i)<=0 && _mainscript.GetRegionKanonenPlayer1(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 2 attacks next, against whichever garrison now holds the region.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer2(i)>0 || _mainscript.GetRegionKanonenPlayer2(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer2(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer2(i,_mainscript.GetRegionSoldatenPlayer2(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer2(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer2(i,_mainscript.GetRegionKanonenPlayer2(i)-1);
@@ -1074,7 +1074,7 @@ public partial class updateGUI : MonoBehaviour {
 					// A capture here makes player 2 the owner.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,2);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -1092,40 +1092,40 @@ public partial class updateGUI : MonoBehaviour {
 				}
 				if(_mainscript.GetRegionSoldatenPlayer2(i)<=0 && _mainscript.GetRegionKanonenPlayer2(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 
 			// Player 3 attacks last in a region owned by player 4.
-			Defending = 1;
-			while(Defending==1)
+			kampf = 1;
+			while(kampf==1)
 			{
 				if(_mainscript.GetRegionSoldatenPlayer3(i)>0 || _mainscript.GetRegionKanonenPlayer3(i)>0)
 				{
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.50f))
+						if(Random.value > (bonus + 0.50f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionSoldatenPlayer3(i)>0 && _mainscript.GetRegionKanonen(i)>0)
 					{
-						if(Random.value > (Attacking + 0.70f))
+						if(Random.value > (bonus + 0.70f))
 							_mainscript.SetRegionKanonen(i,_mainscript.GetRegionKanonen(i)-1);
 						else
 							_mainscript.SetRegionSoldatenPlayer3(i,_mainscript.GetRegionSoldatenPlayer3(i)-1);
 					}
 					if(_mainscript.GetRegionKanonenPlayer3(i)>0 && _mainscript.GetRegionSoldaten(i)>0)
 					{
-						if(Random.value > (Attacking + 0.30f))
+						if(Random.value > (bonus + 0.30f))
 							_mainscript.SetRegionSoldaten(i,_mainscript.GetRegionSoldaten(i)-1);
 						else
 							_mainscript.SetRegionKanonenPlayer3(i,_mainscript.GetRegionKanonenPlayer3(i)-1);
@@ -1134,7 +1134,7 @@ public partial class updateGUI : MonoBehaviour {
 					// form the garrison below.
 					if(_mainscript.GetRegionSoldaten(i)<=0 && _mainscript.GetRegionKanonen(i)<=0)
 					{
-						Defending = 0;
+						kampf = 0;
 						_mainscript.SetRegionOwner(i,3);
 						_mainscript.SetRegionBevoelkerung(i,_mainscript.GetRegionBevoelkerung(i)/2);
 						if(_mainscript.GetRegionBevoelkerung(i)<=5)
@@ -1154,7 +1154,7 @@ public partial class updateGUI : MonoBehaviour {
 				// returns.
 				if(_mainscript.GetRegionSoldatenPlayer3(i)<=0 && _mainscript.GetRegionKanonenPlayer3(i)<=0)
 				{
-					Defending = 0;
+					kampf = 0;
 				}
 			}
 		}
