@@ -51,15 +51,14 @@ public partial class updateGUI : MonoBehaviour
 		_renderRegion.RenderSprite(964,0,64,64, guiPergament[4], 100,col_standard);
 		
 		
-		int gefundeneID;
-		gefundeneID = _mainscript.GetOwnerID();
-		if(gefundeneID == 1){
+		int ownerID = _mainscript.GetOwnerID();
+		if(ownerID == 1){
 			_renderRegion.RenderSprite(-24,590,gfx_wappen_1.width, gfx_wappen_1.height, gfx_wappen_1, 112,col_standard);
-		} else if(gefundeneID == 2){
+		} else if(ownerID == 2){
 			_renderRegion.RenderSprite(-24,590,gfx_wappen_2.width, gfx_wappen_2.height, gfx_wappen_2, 112,col_standard);
-		} else if(gefundeneID == 3){
+		} else if(ownerID == 3){
 			_renderRegion.RenderSprite(-24,590,gfx_wappen_3.width, gfx_wappen_3.height, gfx_wappen_3, 112,col_standard);
-		} else if(gefundeneID == 4){
+		} else if(ownerID == 4){
 			_renderRegion.RenderSprite(-24,590,gfx_wappen_4.width, gfx_wappen_4.height, gfx_wappen_4, 112,col_standard);
 		}
 		
@@ -181,29 +180,28 @@ public partial class updateGUI : MonoBehaviour
 		}
 		
 		
-		int boo1 = 0;
+		int bevoelkerung = 0;
 		int kan = 0;
 		int sol = 0;
 	    int i2;
 		for(i2 = 1; i2 <= 80; i2++)
 		{
 			if(_mainscript.GetRegionOwner(i2)==_mainscript.GetOwnerID()){
-				boo1 += _mainscript.GetRegionBevoelkerung(i2);
+				bevoelkerung += _mainscript.GetRegionBevoelkerung(i2);
 				kan +=_mainscript.GetRegionKanonen(i2);
 				sol +=_mainscript.GetRegionSoldaten(i2);
 			}
 			
-			int mgs = _mainscript.GetOwnerID();
-			if(mgs==1){
+			if(ownerID==1){
 				sol +=_mainscript.GetRegionSoldatenPlayer1(i2);
 				kan +=_mainscript.GetRegionKanonenPlayer1(i2);
-			} else if(mgs==2){
+			} else if(ownerID==2){
 				sol +=_mainscript.GetRegionSoldatenPlayer2(i2);
 				kan +=_mainscript.GetRegionKanonenPlayer2(i2);
-			} else if(mgs==3){
+			} else if(ownerID==3){
 				sol +=_mainscript.GetRegionSoldatenPlayer3(i2);
 				kan +=_mainscript.GetRegionKanonenPlayer3(i2);
-			} else if(mgs==4){
+			} else if(ownerID==4){
 				sol +=_mainscript.GetRegionSoldatenPlayer4(i2);
 				kan +=_mainscript.GetRegionKanonenPlayer4(i2);
 			}
@@ -219,7 +217,7 @@ public partial class updateGUI : MonoBehaviour
 		
 		GUI.Label(new Rect(270,17,100,70),_mainscript.GetPlayerGold(_mainscript.GetOwnerID()).ToString());
 		
-		GUI.Label(new Rect(418,17,100,70),boo1.ToString());
+		GUI.Label(new Rect(418,17,100,70),bevoelkerung.ToString());
 		
 		GUI.Label(new Rect(560,17,100,70),_mainscript.GetPlayerEisen(_mainscript.GetOwnerID()).ToString());
 		
@@ -367,109 +365,108 @@ public partial class updateGUI : MonoBehaviour
 			}
 			
 		}
-			int buf2;
-			buf2 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),1);
-			if(buf2 == 1){
+			int gebaeude = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),1);
+			if(gebaeude == 1){
 				_renderRegion.RenderSprite(332,678,gfxKornfeld.width, gfxKornfeld.height, gfxKornfeld, 102,col_standard);
 				_renderRegion.RenderSprite(330,720,icon_korn.width, icon_korn.height, icon_korn, 103,col_standard);
 				GUI.Label(new Rect(360,725,50,25),"+"+_mainscript.GetKorn());
-			} else if(buf2 == 2){
+			} else if(gebaeude == 2){
 				_renderRegion.RenderSprite(332,678,gfxMarktplatz.width, gfxMarktplatz.height, gfxMarktplatz, 102,col_standard);
 				_renderRegion.RenderSprite(330,720,icon_gold.width, icon_gold.height, icon_gold, 103,col_standard);
 				GUI.Label(new Rect(360,725,50,25),"+"+_mainscript.GetGold());
-			} else if(buf2 == 3){
+			} else if(gebaeude == 3){
 				_renderRegion.RenderSprite(332,678,gfxEisenmine.width, gfxEisenmine.height, gfxEisenmine, 102,col_standard);
 				_renderRegion.RenderSprite(330,720,icon_eisen.width, icon_eisen.height, icon_eisen, 103,col_standard);
 				GUI.Label(new Rect(360,725,50,25),"+"+_mainscript.GetEisen());
-			} else if(buf2 == 4){
+			} else if(gebaeude == 4){
 				_renderRegion.RenderSprite(332,678,gfxKaserne.width, gfxKaserne.height, gfxKaserne, 102,col_standard);
-			} else if(buf2 == 5){
+			} else if(gebaeude == 5){
 				_renderRegion.RenderSprite(332,678,gfxGiesserei.width, gfxGiesserei.height, gfxGiesserei, 102,col_standard);
-			} else if(buf2 == 6){
+			} else if(gebaeude == 6){
 				_renderRegion.RenderSprite(332,678,gfxStadtmauer.width, gfxStadtmauer.height, gfxStadtmauer, 102,col_standard);
 			}
 			
-			buf2 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),2);
-			if(buf2 == 1){
+			gebaeude = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),2);
+			if(gebaeude == 1){
 				_renderRegion.RenderSprite(422,678,gfxKornfeld.width, gfxKornfeld.height, gfxKornfeld, 102,col_standard);
 				_renderRegion.RenderSprite(420,720,icon_korn.width, icon_korn.height, icon_korn, 103,col_standard);
 				GUI.Label(new Rect(450,725,50,25),"+"+_mainscript.GetKorn());
-			} else if(buf2 == 2){
+			} else if(gebaeude == 2){
 				_renderRegion.RenderSprite(422,678,gfxMarktplatz.width, gfxMarktplatz.height, gfxMarktplatz, 102,col_standard);
 				_renderRegion.RenderSprite(420,720,icon_gold.width, icon_gold.height, icon_gold, 103,col_standard);
 				GUI.Label(new Rect(450,725,50,25),"+"+_mainscript.GetGold());
-			} else if(buf2 == 3){
+			} else if(gebaeude == 3){
 				_renderRegion.RenderSprite(422,678,gfxEisenmine.width, gfxEisenmine.height, gfxEisenmine, 102,col_standard);
 				_renderRegion.RenderSprite(420,720,icon_eisen.width, icon_eisen.height, icon_eisen, 103,col_standard);
 				GUI.Label(new Rect(450,725,50,25),"+"+_mainscript.GetEisen());
-			} else if(buf2 == 4){
+			} else if(gebaeude == 4){
 				_renderRegion.RenderSprite(422,678,gfxKaserne.width, gfxKaserne.height, gfxKaserne, 102,col_standard);
-			} else if(buf2 == 5){
+			} else if(gebaeude == 5){
 				_renderRegion.RenderSprite(422,678,gfxGiesserei.width, gfxGiesserei.height, gfxGiesserei, 102,col_standard);
-			} else if(buf2 == 6){
+			} else if(gebaeude == 6){
 				_renderRegion.RenderSprite(422,678,gfxStadtmauer.width, gfxStadtmauer.height, gfxStadtmauer, 102,col_standard);
 			}
 			
-			buf2 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),3);
-			if(buf2 == 1){
+			gebaeude = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),3);
+			if(gebaeude == 1){
 				_renderRegion.RenderSprite(512,678,gfxKornfeld.width, gfxKornfeld.height, gfxKornfeld, 102,col_standard);
 				_renderRegion.RenderSprite(510,720,icon_korn.width, icon_korn.height, icon_korn, 103,col_standard);
 				GUI.Label(new Rect(540,725,50,25),"+"+_mainscript.GetKorn());
-			} else if(buf2 == 2){
+			} else if(gebaeude == 2){
 				_renderRegion.RenderSprite(512,678,gfxMarktplatz.width, gfxMarktplatz.height, gfxMarktplatz, 102,col_standard);
 				_renderRegion.RenderSprite(510,720,icon_gold.width, icon_gold.height, icon_gold, 103,col_standard);
 				GUI.Label(new Rect(540,725,50,25),"+"+_mainscript.GetGold());
-			} else if(buf2 == 3){
+			} else if(gebaeude == 3){
 				_renderRegion.RenderSprite(512,678,gfxEisenmine.width, gfxEisenmine.height, gfxEisenmine, 102,col_standard);
 				_renderRegion.RenderSprite(510,720,icon_eisen.width, icon_eisen.height, icon_eisen, 103,col_standard);
 				GUI.Label(new Rect(540,725,50,25),"+"+_mainscript.GetEisen());
-			} else if(buf2 == 4){
+			} else if(gebaeude == 4){
 				_renderRegion.RenderSprite(512,678,gfxKaserne.width, gfxKaserne.height, gfxKaserne, 102,col_standard);
-			} else if(buf2 == 5){
+			} else if(gebaeude == 5){
 				_renderRegion.RenderSprite(512,678,gfxGiesserei.width, gfxGiesserei.height, gfxGiesserei, 102,col_standard);
-			} else if(buf2 == 6){
+			} else if(gebaeude == 6){
 				_renderRegion.RenderSprite(512,678,gfxStadtmauer.width, gfxStadtmauer.height, gfxStadtmauer, 102,col_standard);
 			}
 			
-			buf2 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),4);
-			if(buf2 == 1){
+			gebaeude = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),4);
+			if(gebaeude == 1){
 				_renderRegion.RenderSprite(602,678,gfxKornfeld.width, gfxKornfeld.height, gfxKornfeld, 102,col_standard);
 				_renderRegion.RenderSprite(600,720,icon_korn.width, icon_korn.height, icon_korn, 103,col_standard);
 				GUI.Label(new Rect(630,725,50,25),"+"+_mainscript.GetKorn());
-			} else if(buf2 == 2){
+			} else if(gebaeude == 2){
 				_renderRegion.RenderSprite(602,678,gfxMarktplatz.width, gfxMarktplatz.height, gfxMarktplatz, 102,col_standard);
 				_renderRegion.RenderSprite(600,720,icon_gold.width, icon_gold.height, icon_gold, 103,col_standard);
 				GUI.Label(new Rect(630,725,50,25),"+"+_mainscript.GetGold());
-			} else if(buf2 == 3){
+			} else if(gebaeude == 3){
 				_renderRegion.RenderSprite(602,678,gfxEisenmine.width, gfxEisenmine.height, gfxEisenmine, 102,col_standard);
 				_renderRegion.RenderSprite(600,720,icon_eisen.width, icon_eisen.height, icon_eisen, 103,col_standard);
 				GUI.Label(new Rect(630,725,50,25),"+"+_mainscript.GetEisen());
-			} else if(buf2 == 4){
+			} else if(gebaeude == 4){
 				_renderRegion.RenderSprite(602,678,gfxKaserne.width, gfxKaserne.height, gfxKaserne, 102,col_standard);
-			} else if(buf2 == 5){
+			} else if(gebaeude == 5){
 				_renderRegion.RenderSprite(602,678,gfxGiesserei.width, gfxGiesserei.height, gfxGiesserei, 102,col_standard);
-			} else if(buf2 == 6){
+			} else if(gebaeude == 6){
 				_renderRegion.RenderSprite(602,678,gfxStadtmauer.width, gfxStadtmauer.height, gfxStadtmauer, 102,col_standard);
 			}
 			
-			buf2 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),5);
-			if(buf2 == 1){
+			gebaeude = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(),5);
+			if(gebaeude == 1){
 				_renderRegion.RenderSprite(692,678,gfxKornfeld.width, gfxKornfeld.height, gfxKornfeld, 102,col_standard);
 				_renderRegion.RenderSprite(690,720,icon_korn.width, icon_korn.height, icon_korn, 103,col_standard);
 				GUI.Label(new Rect(720,725,50,25),"+"+_mainscript.GetKorn());
-			} else if(buf2 == 2){
+			} else if(gebaeude == 2){
 				_renderRegion.RenderSprite(692,678,gfxMarktplatz.width, gfxMarktplatz.height, gfxMarktplatz, 102,col_standard);
 				_renderRegion.RenderSprite(690,720,icon_gold.width, icon_gold.height, icon_gold, 103,col_standard);
 				GUI.Label(new Rect(720,725,50,25),"+"+_mainscript.GetGold());
-			} else if(buf2 == 3){
+			} else if(gebaeude == 3){
 				_renderRegion.RenderSprite(692,678,gfxEisenmine.width, gfxEisenmine.height, gfxEisenmine, 102,col_standard);
 				_renderRegion.RenderSprite(690,720,icon_eisen.width, icon_eisen.height, icon_eisen, 103,col_standard);
 				GUI.Label(new Rect(720,725,50,25),"+"+_mainscript.GetEisen());
-			} else if(buf2 == 4){
+			} else if(gebaeude == 4){
 				_renderRegion.RenderSprite(692,678,gfxKaserne.width, gfxKaserne.height, gfxKaserne, 102,col_standard);
-			} else if(buf2 == 5){
+			} else if(gebaeude == 5){
 				_renderRegion.RenderSprite(692,678,gfxGiesserei.width, gfxGiesserei.height, gfxGiesserei, 102,col_standard);
-			} else if(buf2 == 6){
+			} else if(gebaeude == 6){
 				_renderRegion.RenderSprite(692,678,gfxStadtmauer.width, gfxStadtmauer.height, gfxStadtmauer, 102,col_standard);
 			}
 			
