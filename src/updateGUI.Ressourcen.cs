@@ -28,7 +28,7 @@ public partial class updateGUI : MonoBehaviour {
         buf_zufall = 0;
 
         // Epedemie
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.98f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.98f) {
             buf_zufall = 1;
             for(i=1;i<=80;i++ ) {
                 if (_mainscript.GetRegionOwner (i) == _mainscript.GetOwnerID ()) {
@@ -41,20 +41,20 @@ public partial class updateGUI : MonoBehaviour {
         }
 
         // Räuber haben den Staatsschatz geplündert
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.97f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.97f) {
             buf_zufall = 2;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (int)(_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) * 0.8f));
         }
 
         // Ungeziefer frisst die Kornkammer teilweise leer
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.97f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.97f) {
             buf_zufall = 3;
             _mainscript.SetPlayerKornkammer (_mainscript.GetOwnerID (), _mainscript.GetPlayerKornkammer (_mainscript.GetOwnerID ()) * 0.5f);
         }
 
         // Heiratsantrag...
         if(buf_zufall == 0 && 
-        	(UnityEngine.Random.value <= 0.95f) == false &&
+        	UnityEngine.Random.value > 0.95f &&
 			_mainscript.GetPlayerVerheiratet(_mainscript.GetOwnerID()) == 0) {
             buf_zufall = 4;
             _mainscript.SetPlayerVerheiratet (_mainscript.GetOwnerID ());
@@ -62,7 +62,7 @@ public partial class updateGUI : MonoBehaviour {
 
         // Neues Kind geboren
         if(buf_zufall == 0 && 
-        	(UnityEngine.Random.value <= 0.97f) == false &&
+        	UnityEngine.Random.value > 0.97f &&
 			_mainscript.GetPlayerVerheiratet(_mainscript.GetOwnerID()) != 0 &&
 			_mainscript.GetPlayerKinder(_mainscript.GetOwnerID()) < 8) {
             buf_zufall = 5;
@@ -70,45 +70,45 @@ public partial class updateGUI : MonoBehaviour {
         }
 
         // Jemand schenkt dir Gold
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 6;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) + 5000));
         }   
 
         // Eines der Kinder ist gestorben
         if(buf_zufall == 0 && 
-        	(UnityEngine.Random.value <= 0.97f) == false &&
+        	UnityEngine.Random.value > 0.97f &&
 			_mainscript.GetPlayerKinder(_mainscript.GetOwnerID()) > 0) {
             buf_zufall = 7;
             _mainscript.SetPlayerKinder (_mainscript.GetOwnerID (), (_mainscript.GetPlayerKinder (_mainscript.GetOwnerID ()) - 1));
         }     
 
         // Erze in FElsen gefunden
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 8;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) + 500));
         }              
 
         // Bergwerk
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 9;
             _mainscript.SetPlayerEisen (_mainscript.GetOwnerID (), (_mainscript.GetPlayerEisen (_mainscript.GetOwnerID ()) + 100));
         }
 
         // Ernte ist besonders gut gelungen
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 10;
             _mainscript.SetPlayerKornkammer (_mainscript.GetOwnerID (), _mainscript.GetPlayerKornkammer (_mainscript.GetOwnerID ()) + 1000);
         }
 
         // Handelsweg
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 11;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) + 3000));
         }
         
         // gute staatl Entscheidung
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 12;
             _mainscript.SetPlayerZufriedenheit (_mainscript.GetOwnerID (), _mainscript.GetPlayerZufriedenheit (_mainscript.GetOwnerID ()) + 30);
             if (_mainscript.GetPlayerZufriedenheit (_mainscript.GetOwnerID ()) > 100) {
@@ -117,7 +117,7 @@ public partial class updateGUI : MonoBehaviour {
         }
 
         // schlechte staatl Entscheidung
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 13;
             _mainscript.SetPlayerZufriedenheit (_mainscript.GetOwnerID (), _mainscript.GetPlayerZufriedenheit (_mainscript.GetOwnerID ()) - 30);
             if (_mainscript.GetPlayerZufriedenheit (_mainscript.GetOwnerID ()) < 0) {
@@ -126,13 +126,13 @@ public partial class updateGUI : MonoBehaviour {
         }      
 
         // Stahlwerke gebaut
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 14;
             _mainscript.SetPlayerEisen(_mainscript.GetOwnerID(),(_mainscript.GetPlayerEisen(_mainscript.GetOwnerID()) - 50));
         }
 
         // Leute strömen in die Städte
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.97f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.97f) {
             buf_zufall = 15;
             for(i=1;i<=80;i++ ) {
                 if (_mainscript.GetRegionOwner (i) == _mainscript.GetOwnerID ()) {
@@ -145,25 +145,25 @@ public partial class updateGUI : MonoBehaviour {
         }    
 
         // Einhorn erscheint in einem Zauberwald...
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 16;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) - 100));
         }      
 
         // Sauerstoffarme Eisenqualle...
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.96f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.96f) {
             buf_zufall = 17;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) + 1000));
         }     
 
         // Technische Fortschritte fücherfern
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 18;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) + 1));
         }          
 
         // LNG-Kaserne erforscht
-        if(buf_zufall == 0 && (UnityEngine.Random.value <= 0.95f) == false) {
+        if(buf_zufall == 0 && UnityEngine.Random.value > 0.95f) {
             buf_zufall = 19;
             _mainscript.SetPlayerGold ((_mainscript.GetOwnerID ()), (_mainscript.GetPlayerGold ((_mainscript.GetOwnerID ())) - 200));
         }               
@@ -311,7 +311,7 @@ public partial class updateGUI : MonoBehaviour {
 
         buf1 = _mainscript.GetPlayerKornkammer (_mainscript.GetOwnerID ());
         for (i = _mainscript.GetPlayerKornZugewiesen (_mainscript.GetOwnerID ()); i >= 0; i--) {
-            if (((buf1 - buf_bevoelkerung * (i * 0.5f)) < 0) == false) {
+            if (buf1 - buf_bevoelkerung * (i * 0.5f) >= 0) {
                 _mainscript.SetPlayerKornkammer (_mainscript.GetOwnerID (), (buf1 - (buf_bevoelkerung * (i * 0.5f))));
                 buf_korn_verbraucht = (buf_bevoelkerung * (i * 0.5f));
                 // Hungertote
@@ -533,8 +533,8 @@ public partial class updateGUI : MonoBehaviour {
         // User Rang
         GUI.contentColor = Color.black;
         GUI.color = Color.black;
-        Vector2 buffSummary = myStyle.CalcSize(new GUIContent(_mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID())));
-        GUI.Label (new Rect (512 - buffSummary.x / 2, 180, 420, 25), _mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID()));
+        Vector2 size = myStyle.CalcSize(new GUIContent(_mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID())));
+        GUI.Label (new Rect (512 - size.x / 2, 180, 420, 25), _mainscript.GetPlayerRang(_mainscript.GetOwnerID()) + " " + _mainscript.GetPlayerName(_mainscript.GetOwnerID()));
 
         switch (buf_zufall) {
             case 0: GUI.Label (new Rect (330, 340, 360, 250), _mainscript.GetText (74)); break; // nichts Besonderes
