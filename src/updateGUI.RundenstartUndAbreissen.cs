@@ -58,23 +58,22 @@ public partial class updateGUI : MonoBehaviour
         _renderRegion.RenderSprite(585, 355, icon_bevoelkerung.width, icon_bevoelkerung.height, icon_bevoelkerung, 103, col_standard);
         GUI.contentColor = Color.black;
         GUI.color = Color.black;
-        string str = _mainscript.GetText(46);
+        string zufriedenheitText = _mainscript.GetText(46);
         int zufriedenheit = _mainscript.GetPlayerZufriedenheit(_mainscript.GetOwnerID());
         if (zufriedenheit < 20)
-            str = _mainscript.GetText(47);
+            zufriedenheitText = _mainscript.GetText(47);
         if (zufriedenheit >= 20 && zufriedenheit < 40)
-            str = _mainscript.GetText(48);
+            zufriedenheitText = _mainscript.GetText(48);
         if (zufriedenheit >= 40 && zufriedenheit < 60)
-            str = _mainscript.GetText(49);
+            zufriedenheitText = _mainscript.GetText(49);
         if (zufriedenheit >= 60 && zufriedenheit < 80)
-            str = _mainscript.GetText(50);
+            zufriedenheitText = _mainscript.GetText(50);
         if (zufriedenheit >= 80)
-            str = _mainscript.GetText(51);
-        GUI.Label(new Rect(590, 390, 400, 70), str);
+            zufriedenheitText = _mainscript.GetText(51);
+        GUI.Label(new Rect(590, 390, 400, 70), zufriedenheitText);
         GUI.contentColor = Color.white;
         GUI.color = Color.white;
-        if (f_Button(680, 420, b_ok, b_ok_down, 151) <= 0
-)
+        if (f_Button(680, 420, b_ok, b_ok_down, 151) <= 0)
             return;
         aktivScreen = 9;
         _sound.PlaySound(1, 1f);
@@ -122,18 +121,18 @@ public partial class updateGUI : MonoBehaviour
         GUI.color = Color.red;
         GUI.contentColor = Color.red;
         GUI.Label(new Rect(615, 385, 400, 70), "-" + buf_sold_kanonen.ToString());
-        float str = _mainscript.GetPlayerGold(_mainscript.GetOwnerID()) - buf_gold_vorher;
-        if (str > -1)
+        float bilanz = _mainscript.GetPlayerGold(_mainscript.GetOwnerID()) - buf_gold_vorher;
+        if (bilanz > -1)
         {
             GUI.color = col_green;
             GUI.contentColor = col_green;
-            GUI.Label(new Rect(615, 410, 400, 70), "+" + str.ToString());
+            GUI.Label(new Rect(615, 410, 400, 70), "+" + bilanz.ToString());
         }
         else
         {
             GUI.color = Color.red;
             GUI.contentColor = Color.red;
-            GUI.Label(new Rect(615, 410, 400, 70), str.ToString());
+            GUI.Label(new Rect(615, 410, 400, 70), bilanz.ToString());
         }
 
         _renderRegion.RenderSprite(585, 230, icon_korn.width, icon_korn.height, icon_korn, 103, col_standard);
@@ -146,8 +145,7 @@ public partial class updateGUI : MonoBehaviour
         _renderRegion.RenderSprite(585, 405, icon_gold.width, icon_gold.height, icon_gold, 103, col_standard);
         GUI.contentColor = Color.white;
         GUI.color = Color.white;
-        if (f_Button(680, 420, b_ok, b_ok_down, 151) <= 0
-)
+        if (f_Button(680, 420, b_ok, b_ok_down, 151) <= 0)
             return;
         aktivScreen = 0;
         _sound.PlaySound(1, 1f);
@@ -160,8 +158,7 @@ public partial class updateGUI : MonoBehaviour
         GUI.color = Color.white;
         GUI.Label(new Rect(300, 150, 420, 25), _mainscript.GetText(6), "Box");
         GUI.Label(new Rect(476, 226, guiSlot.width, guiSlot.height), guiSlot, "none");
-        int num = aktivSlot;
-        switch (num)
+        switch (aktivSlot)
         {
             case 1:
                 _renderRegion.RenderSprite(336, 682, slot_select.width, slot_select.height, slot_select, 103, col_standard);
@@ -180,8 +177,7 @@ public partial class updateGUI : MonoBehaviour
                 break;
         }
 
-        int num1 = _mainscript.GetRegionSlot(_mainscript.GetActiveRegion(), aktivSlot);
-        switch (num1)
+        switch (_mainscript.GetRegionSlot(_mainscript.GetActiveRegion(), aktivSlot))
         {
             case 1:
                 GUI.Label(new Rect(330, 200, 360, 170), _mainscript.GetText(0), "box");

@@ -138,13 +138,13 @@ public partial class updateGUI : MonoBehaviour {
 			_mainscript.SetGameState(4);
 		}
 
-		//Berechnung, ob 2 spiel/player
-		int r=1;
-		if (_mainscript.GetPlayerMensch(1)==1)r=0;
-		if (_mainscript.GetPlayerMensch(2)==1)r=0;
-		if (_mainscript.GetPlayerMensch(3)==1)r=0;
-		if (_mainscript.GetPlayerMensch(4)==1)r=0;
-		if (r==1) {
+		//Berechnung, ob nur CPU-Spieler mitspielen
+		int nurCPU=1;
+		if (_mainscript.GetPlayerMensch(1)==1)nurCPU=0;
+		if (_mainscript.GetPlayerMensch(2)==1)nurCPU=0;
+		if (_mainscript.GetPlayerMensch(3)==1)nurCPU=0;
+		if (_mainscript.GetPlayerMensch(4)==1)nurCPU=0;
+		if (nurCPU==1) {
 			GUI.contentColor=Color.black;
 			GUI.Label(new Rect(211,639,600,23),_mainscript.GetText(219),"box");
 			
@@ -167,7 +167,7 @@ public partial class updateGUI : MonoBehaviour {
 		
 		
 		//------------------------------------OK
-		if (f_ButtonLabel (840, 650, b_ok.width, b_ok.height, b_ok, b_ok_down,151)>0 && r==0)	{
+		if (f_ButtonLabel (840, 650, b_ok.width, b_ok.height, b_ok, b_ok_down,151)>0 && nurCPU==0)	{
 			_sound.PlaySound(1,1.0f);
 			_mainscript.InitGame();
 			_mainscript.SetGameState(1000);
@@ -207,22 +207,22 @@ public partial class updateGUI : MonoBehaviour {
 		GUI.Label (new Rect(552,80,64,64), guiPergament[3],"none");//3
 		GUI.Label (new Rect(616,80,64,64), guiPergament[4],"none");//Pergamentende1
 
-		Vector2 x=myStyle.CalcSize(new GUIContent(_mainscript.GetText(229)));
+		Vector2 size=myStyle.CalcSize(new GUIContent(_mainscript.GetText(229)));
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
-		GUI.Label(new Rect(511-(x.x/2),95,300,80),_mainscript.GetText(229));
+		GUI.Label(new Rect(511-(size.x/2),95,300,80),_mainscript.GetText(229));
 		GUI.contentColor=Color.white;
 		GUI.color=Color.white;
-		GUI.Label(new Rect(512-(x.x/2),96,300,80),_mainscript.GetText(229));
+		GUI.Label(new Rect(512-(size.x/2),96,300,80),_mainscript.GetText(229));
 
 		GUI.skin=GUISkin001;
-		x=myStyle.CalcSize(new GUIContent(_mainscript.GetText(230)));
+		size=myStyle.CalcSize(new GUIContent(_mainscript.GetText(230)));
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
-		GUI.Label(new Rect(511-(x.x/2),139,600,80),_mainscript.GetText(230));
+		GUI.Label(new Rect(511-(size.x/2),139,600,80),_mainscript.GetText(230));
 		GUI.contentColor=Color.white;
 		GUI.color=Color.white;
-		GUI.Label(new Rect(512-(x.x/2),140,600,80),_mainscript.GetText(230));
+		GUI.Label(new Rect(512-(size.x/2),140,600,80),_mainscript.GetText(230));
 	
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
@@ -285,22 +285,22 @@ public partial class updateGUI : MonoBehaviour {
 		GUI.Label (new Rect(552,80,64,64), guiPergament[3],"none");//3
 		GUI.Label (new Rect(616,80,64,64), guiPergament[4],"none");//Pergamentende1
 
-		Vector2 x=myStyle.CalcSize(new GUIContent(_mainscript.GetText(229)));
+		Vector2 size=myStyle.CalcSize(new GUIContent(_mainscript.GetText(229)));
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
-		GUI.Label(new Rect(511-(x.x/2),95,300,80),_mainscript.GetText(229));
+		GUI.Label(new Rect(511-(size.x/2),95,300,80),_mainscript.GetText(229));
 		GUI.contentColor=Color.white;
 		GUI.color=Color.white;
-		GUI.Label(new Rect(512-(x.x/2),96,300,80),_mainscript.GetText(229));
+		GUI.Label(new Rect(512-(size.x/2),96,300,80),_mainscript.GetText(229));
 
 		GUI.skin=GUISkin001;
-		x=myStyle.CalcSize(new GUIContent(_mainscript.GetText(231)));
+		size=myStyle.CalcSize(new GUIContent(_mainscript.GetText(231)));
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
-		GUI.Label(new Rect(511-(x.x/2),139,600,80),_mainscript.GetText(231));
+		GUI.Label(new Rect(511-(size.x/2),139,600,80),_mainscript.GetText(231));
 		GUI.contentColor=Color.white;
 		GUI.color=Color.white;
-		GUI.Label(new Rect(512-(x.x/2),140,600,80),_mainscript.GetText(231));
+		GUI.Label(new Rect(512-(size.x/2),140,600,80),_mainscript.GetText(231));
 	
 		GUI.contentColor=Color.black;
 		GUI.color=Color.black;
