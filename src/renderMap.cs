@@ -126,12 +126,4 @@ public class renderMap : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
-
-    public renderMap()
-    {
-    }
 }

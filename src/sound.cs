@@ -70,7 +70,4 @@ public class sound : MonoBehaviour
   {
     Destroy(music_gameobject,1);
   }
-  public virtual  void Main ()
-  {
-  }
 }

@@ -51,7 +51,4 @@ public partial class updateGUI : UnityEngine.MonoBehaviour {
 	{
 		return gfxStadtmauer;
 	}
-
-	public virtual void Main () {	
-	}
 }
